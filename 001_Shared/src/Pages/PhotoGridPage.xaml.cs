@@ -1,0 +1,393 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using Xamarin.Essentials;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+using Xamarin.Forms.PlatformConfiguration;
+using IAP;
+using Shared.Interface;
+using Shared.CustomControls;
+using Shared.Singleton;
+using FFImageLoading.Work;
+using Shared.Enums;
+using System.Collections.Generic;
+using FFImageLoading.Forms;
+using Shared.Pages;
+using FFImageLoading.Transformations;
+using Shared.ImageUploader;
+using Shared.Models;
+using Xamarin.CommunityToolkit.Extensions;
+
+namespace Shared.Pages
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class PhotoGridPage : BackOverrideContentPage
+    {
+
+        public PhotoGridPage()
+        {
+            // InitializeComponent must run first: the named overlay controls below are null until
+            // the XAML is loaded.
+            InitializeComponent();
+
+            // Paid builds hide every ad-based unlock and the "or" separator, leaving only purchase
+            // and restore in the overlay.
+            if (!SingletonPackageName.Instance.IsFreeVersion)
+            {
+                txtOr.IsVisible = false;
+                btnWatchAdDevicePhoto.IsVisible = false;
+                btnWatchAdsPhotos.IsVisible = false;
+                btnWatchAdsSlideshow.IsVisible = false;
+            }
+        }
+
+        private async void myBackButton_Clicked(object sender, EventArgs e)
+        {
+            await Shell.Current.Navigation.PopAsync();
+        }
+
+        private async void SwitchSlideshow_Toggled(object sender, ToggledEventArgs e)
+        {
+            SingletonSlideshow.Instance.SlideshowEnabled = switchSlideshow.IsToggled;
+
+            if (switchSlideshow.IsToggled)
+                await ClassCustomAppBase.AppDatabase.CreateSlideShowPictureFirstTime();
+        }
+
+        private async void OnPickerSelectedIndexChanged(object sender, EventArgs e)
+        {
+            Picker picker = (Picker)sender;
+            // The switch reads slideshowIntervalPicker directly, so the local picker variable is
+            // unused; index 0 and any unmatched index keep the current interval.
+            switch (slideshowIntervalPicker.SelectedIndex)
+            {
+                //SlideShowNextItemTimeInterval is set to 8 at the beginning.
+                //Default is 8 sec
+                default:
+                // Index 0 sets nothing and is the fallback the premium branches reset to, so it is
+                // the only interval that needs no unlock.
+                case 0:
+                    break;
+                case 1:
+                    Console.WriteLine("Option 2 choosen");
+                    // Every longer interval is gated on the "SpecialUnlock_NoAds" entry alone; the
+                    // slideshow ad unlock does not open them.
+                    if (SingletonPackageName.Instance.SpecialUnlocks.Any(x => x == "SpecialUnlock_NoAds"))
+                        SingletonSlideshow.Instance.SlideShowNextItemTimeInterval = 10;
+                    else
+                    {
+                        // Without the unlock the dialog shows first, then the picker goes back to
+                        // 0, then the premium page opens.
+                        await CustomDialog(AppResources.AppMsgSlideshowSingleDelayAlert);
+                        // Resetting the index raises SelectedIndexChanged again; that nested call
+                        // lands in case 0 and returns without doing anything.
+                        slideshowIntervalPicker.SelectedIndex = 0;
+                        await Shell.Current.Navigation.PushModalAsync(new InAppIncludedWithPremium());
+                    }
+                    break;
+                case 2:
+                    Console.WriteLine("Option 3 choosen");
+                    if (SingletonPackageName.Instance.SpecialUnlocks.Any(x => x == "SpecialUnlock_NoAds"))
+                        SingletonSlideshow.Instance.SlideShowNextItemTimeInterval = 15;
+                    else
+                    {
+                        await CustomDialog(AppResources.AppMsgSlideshowSingleDelayAlert);
+                        slideshowIntervalPicker.SelectedIndex = 0;
+                        await Shell.Current.Navigation.PushModalAsync(new InAppIncludedWithPremium());
+                    }
+                    break;
+                case 3:
+                    Console.WriteLine("Option 4 choosen");
+                    if (SingletonPackageName.Instance.SpecialUnlocks.Any(x => x == "SpecialUnlock_NoAds"))
+                        SingletonSlideshow.Instance.SlideShowNextItemTimeInterval = 20;
+                    else
+                    {
+                        await CustomDialog(AppResources.AppMsgSlideshowSingleDelayAlert);
+                        slideshowIntervalPicker.SelectedIndex = 0;
+                        await Shell.Current.Navigation.PushModalAsync(new InAppIncludedWithPremium());
+                    }
+                    break;
+                case 4:
+                    Console.WriteLine("Option 5 choosen");
+                    // Cases 1 to 8 map to 10, 15, 20, 25, 30, 60, 120 and 300; the picker items
+                    // must stay in that order or the indexes will set the wrong interval.
+                    if (SingletonPackageName.Instance.SpecialUnlocks.Any(x => x == "SpecialUnlock_NoAds"))
+                        SingletonSlideshow.Instance.SlideShowNextItemTimeInterval = 25;
+                    else
+                    {
+                        await CustomDialog(AppResources.AppMsgSlideshowSingleDelayAlert);
+                        slideshowIntervalPicker.SelectedIndex = 0;
+                        await Shell.Current.Navigation.PushModalAsync(new InAppIncludedWithPremium());
+                    }
+                    break;
+                case 5:
+                    Console.WriteLine("Option 6 choosen");
+                    if (SingletonPackageName.Instance.SpecialUnlocks.Any(x => x == "SpecialUnlock_NoAds"))
+                        SingletonSlideshow.Instance.SlideShowNextItemTimeInterval = 30;
+                    else
+                    {
+                        await CustomDialog(AppResources.AppMsgSlideshowSingleDelayAlert);
+                        slideshowIntervalPicker.SelectedIndex = 0;
+                        await Shell.Current.Navigation.PushModalAsync(new InAppIncludedWithPremium());
+                    }
+                    break;
+                case 6:
+                    Console.WriteLine("Option 7 choosen");
+                    if (SingletonPackageName.Instance.SpecialUnlocks.Any(x => x == "SpecialUnlock_NoAds"))
+                        SingletonSlideshow.Instance.SlideShowNextItemTimeInterval = 60;
+                    else
+                    {
+                        await CustomDialog(AppResources.AppMsgSlideshowSingleDelayAlert);
+                        slideshowIntervalPicker.SelectedIndex = 0;
+                        await Shell.Current.Navigation.PushModalAsync(new InAppIncludedWithPremium());
+                    }
+                    break;
+                case 7:
+                    Console.WriteLine("Option 8 choosen");
+                    if (SingletonPackageName.Instance.SpecialUnlocks.Any(x => x == "SpecialUnlock_NoAds"))
+                        SingletonSlideshow.Instance.SlideShowNextItemTimeInterval = 120;
+                    else
+                    {
+                        await CustomDialog(AppResources.AppMsgSlideshowSingleDelayAlert);
+                        slideshowIntervalPicker.SelectedIndex = 0;
+                        await Shell.Current.Navigation.PushModalAsync(new InAppIncludedWithPremium());
+                    }
+                    break;
+                case 8:
+                    Console.WriteLine("Option 9 choosen");
+                    if (SingletonPackageName.Instance.SpecialUnlocks.Any(x => x == "SpecialUnlock_NoAds"))
+                        SingletonSlideshow.Instance.SlideShowNextItemTimeInterval = 300;
+                    else
+                    {
+                        await CustomDialog(AppResources.AppMsgSlideshowSingleDelayAlert);
+                        slideshowIntervalPicker.SelectedIndex = 0;
+                        await Shell.Current.Navigation.PushModalAsync(new InAppIncludedWithPremium());
+                    }
+                    break;
+
+            }
+        }
+
+        private async void SelectAllImages_Clicked(object sender, EventArgs e)
+        {
+            // The state is read back from the label text, so any change to "Select All" here or in
+            // the XAML, including translation, breaks the toggle.
+            if (btnSelectAllImageText.Text == "Select All")
+            {
+                try
+                {
+                    btnSelectAllImage.BackgroundColor = Color.FromHex("#39B99A");
+
+
+                    // The shared flag is set right after the color change, so on this branch only
+                    // a failure in that first line leaves the flag untouched.
+                    SelectOverlayItem.Instance.isSelectAllOn = true;
+
+                    btnSelectAllImageText.Text = "Deselect All";
+                    btnSelectAllImage.SetDynamicResource(VisualElement.StyleProperty, "CustomAppButtonTextStyle");
+                    btnSelectAllImageText.SetDynamicResource(VisualElement.StyleProperty, "CustomAppButtonTextStyle");
+                    btnSelectAllImageText.TextColor = Color.White;
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine(ex.ToString());
+                }
+            }
+            else
+            {
+                try
+                {
+                    btnSelectAllImage.BackgroundColor = Color.FromHex("#dcdcdc");
+                    btnSelectAllImageText.Text = "Select All";
+                    btnSelectAllImage.SetDynamicResource(VisualElement.StyleProperty, "CustomAppShowAllButtonStyle");
+                    btnSelectAllImageText.SetDynamicResource(VisualElement.StyleProperty, "CustomAppButtonTextStyle");
+                    btnSelectAllImageText.TextColor = (Color)Application.Current.Resources["AppThemeColor"];
+                    // On this branch the flag is cleared last, so an exception in any styling call
+                    // above leaves select-all switched on.
+                    SelectOverlayItem.Instance.isSelectAllOn = false;
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine(ex.ToString());
+                }
+            }
+        }
+
+        private void PhotoListview_ItemSelected(object sender, SelectedItemChangedEventArgs e)
+        {
+            Console.WriteLine("Item tapped");
+
+            // Setting SelectedItem to null below raises this handler again with a null item; this
+            // early return absorbs that second call.
+            if (e.SelectedItem == null)
+            {
+                Console.WriteLine("Null e.SelectedItem");
+                return;
+            }
+                // Clearing the selection lets the same photo be tapped again, because ItemSelected
+                // only fires when the selection changes.
+                PhotoListview.SelectedItem = null;
+
+            DomainSelectPhoto selectiPhoto = (DomainSelectPhoto)e.SelectedItem;
+
+            try
+            {
+                // Missing or empty paths are skipped silently, leaving the previous selection and
+                // HasImageSelected unchanged.
+                if (!string.IsNullOrEmpty(selectiPhoto.Path) && File.Exists(selectiPhoto.Path))
+                {
+
+                    // The flag is only ever raised here, never cleared, so once set it stays true
+                    // for later synchronous picks.
+                    if (selectiPhoto.Async == true)
+                        SelectOverlayItem.Instance.isSelectedImageAsync = true;
+
+                    // Put the file in the defult directory save name 
+                    System.IO.File.Copy(selectiPhoto.Path, ClassCustomAppBase.CreatorLabelText.CreatorImageFile, true);
+
+                    // The path is recorded only after the copy succeeds; if the copy throws, the
+                    // catch leaves both fields as they were.
+                    SingletonSelectedPath.Instance.selectedPhotoPath = selectiPhoto.Path;
+                    SelectOverlayItem.Instance.HasImageSelected = true;
+                }
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine("photo failed to load 123 ");
+            }
+        }
+
+        private void BtnNoThankYou_Clicked(object sender, EventArgs e)
+        {
+            PurchaseOverlayLayout.IsVisible = false;
+        }
+
+        private async void BtnPurchase_Clicked(object sender, EventArgs e)
+        {
+            PurchaseOverlayLayout.IsVisible = false;
+            await Shell.Current.Navigation.PushModalAsync(new InAppIncludedWithPremium());
+        }
+
+        private void CheckForPreviousPurchase(object sender, EventArgs e)
+        {
+            PurchaseOverlayLayout.IsVisible = false;
+            // This push is not awaited, so the handler returns before navigation finishes.
+            Shell.Current.Navigation.PushModalAsync(new CheckForPreviousPurchasePage());
+        }
+
+        private async void ShowIncludedWithPremium(object sender, EventArgs e)
+        {
+            await Shell.Current.Navigation.PushModalAsync(new InAppIncludedWithPremium());
+        }
+
+        private async void btnWatchAdDevicePhoto_Clicked(object sender, EventArgs e)
+        {
+            activityIndicator.IsVisible = true;
+            activityIndicator.IsRunning = true;
+
+            // The continuation runs after the ad task ends however it ended, so the gallery opens
+            // even if the ad failed or was skipped.
+            var task = Task.Run(() => AdManager.AdManagerInstance.ShowRewardedAdTask(AppResources.AppButtonUploadImageFromCollectionLosePhoto)).ContinueWith(async (a) =>
+            {
+                // ContinueWith runs on a pool thread; UI changes and navigation must be marshalled
+                // back to the main thread.
+                MainThread.BeginInvokeOnMainThread(() =>
+                {
+                    activityIndicator.IsVisible = false;
+                    activityIndicator.IsRunning = false;
+                    Shell.Current.Navigation.PushAsync(new PhotoGalleryPage());
+                });
+            });
+
+        }
+
+        private async void btnWatchAdsPhotos_Clicked(object sender, EventArgs e)
+        {
+            // These flags are set before the ad plays, so the features unlock even if the ad never
+            // completes.
+            SelectOverlayItem.Instance.UnlockTwoPhotos = true;
+            SelectOverlayItem.Instance.MultiplePhotos = true;
+            SelectOverlayItem.Instance.SlideShow = true;
+
+            // The unlock is saved to the local settings only after the ad task ends, so it
+            // persists across restarts.
+            var task = Task.Run(() => AdManager.AdManagerInstance.ShowRewardedAdTask(AppResources.AppButtonUploadImageFromCollectionLosePhoto)).ContinueWith((a) =>
+            {
+                MainThread.BeginInvokeOnMainThread(() =>
+                {
+                    PurchaseOverlayLayout.IsVisible = false;
+                    try
+                    {
+                        ClassCustomAppBase.LocalSQLiteSetting.UnlockTwoPhotos = true;
+                        ClassCustomAppBase.LocalSQLiteSetting.Save();
+                    }
+                    catch (Exception ex)
+                    {
+                        Console.WriteLine(ex.ToString());
+                    }
+                    SelectOverlayItem.Instance.UnlockTwoPhotosDown = false;
+                    SelectOverlayItem.Instance.OneMoreTap = true;
+
+                    // Arms the help alert for the photo selection flow after this unlock.
+                    Preferences.Set("SelectPhotoShowHelpAlert", true);
+                });
+            });
+        }
+
+        private async void btnWatchAdsSlideshow_Clicked(object sender, EventArgs e)
+        {
+            // The count lives in Preferences, so progress toward the slideshow unlock survives
+            // restarts until it reaches 2 and is reset.
+            int tapped = Preferences.Get("Wachedslideshow", 0);
+            tapped = tapped + 1;
+
+            Preferences.Set("Wachedslideshow", tapped);
+
+            // The dialog is not awaited so that the 4 second delay below starts while it is still
+            // on screen.
+            CustomDialog($"AD watched {tapped}/2");
+
+            await Task.Delay(4000);
+
+            // Example: a stored 1 becomes 2 on this tap, so the slideshow unlocks with no further
+            // ad and the counter returns to 0.
+            if (tapped >= 2)
+            {
+                SelectOverlayItem.Instance.SlideShow = true;
+                PurchaseOverlayLayout.IsVisible = false;
+                Preferences.Set("Wachedslideshow", 0);
+                // Unlocking the slideshow also switches the "SongSettings" preference off.
+                Preferences.Set("SongSettings", false);
+            }
+            else
+                await Task.Run(() => AdManager.AdManagerInstance.ShowRewardedAdTask("AD watched 2/2"));
+        }
+    }
+
+    /// <summary>
+    /// Holds one slice of photos plus the index of its first photo within the full list.
+    /// </summary>
+    public class GroupVM
+    {
+        public List<DomainSelectPhoto> Photos { get; set; }
+        public int StartIndex { get; set; }
+    }
+
+    /// <summary>
+    /// Same as GroupVM with an extra count value used for display.
+    /// </summary>
+    public class GroupVM2
+    {
+        public List<DomainSelectPhoto> Photos { get; set; }
+        public int StartIndex { get; set; }
+        public int CountLabel { get; set; }
+    }
+
+    public enum CustomAppSwipeItemColorEnum
+    {
+        ForgroundColorRed,
+        ForgroundColorBlue
+    }
+}
