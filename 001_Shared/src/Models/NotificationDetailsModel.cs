@@ -1,0 +1,9 @@
+namespace Shared.Models
+{
+    /// <summary>
+    /// One notification detail row.
+    /// </summary>
+    public class NotificationDetailsModel
+    {
+    }
+}
