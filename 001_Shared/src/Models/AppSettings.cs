@@ -58,6 +58,30 @@ namespace Shared.Models
             set => Preferences.Set(nameof(ShowNewMainPageUI), value);
         }
 
+        /// <summary>
+        /// Set once the first-time questions are answered; until then the main page asks them.
+        /// </summary>
+        public static bool DepartureDateSaved
+        {
+            get => Preferences.Get(nameof(DepartureDateSaved), false);
+            set => Preferences.Set(nameof(DepartureDateSaved), value);
+        }
+
+        public static bool ShowMainPageControlPanel
+        {
+            get => Preferences.Get(nameof(ShowMainPageControlPanel), true);
+            set => Preferences.Set(nameof(ShowMainPageControlPanel), value);
+        }
+
+        /// <summary>
+        /// Four rings count days, hours, minutes and seconds; one ring counts days.
+        /// </summary>
+        public static bool Show4Rings
+        {
+            get => Preferences.Get(nameof(Show4Rings), true);
+            set => Preferences.Set(nameof(Show4Rings), value);
+        }
+
         public static bool DisneyHotel
         {
             get => Preferences.Get(nameof(DisneyHotel), false);
@@ -81,5 +105,13 @@ namespace Shared.Models
             get => Preferences.Get(nameof(AppliedThemeCardHexNumber), "#00BCD4");
             set => Preferences.Set(nameof(AppliedThemeCardHexNumber), value);
         }
+
+        /// <summary>
+        /// Where the menu's contact entries send their email, and the web pages its links open.
+        /// </summary>
+        public static string DeveloperEmail => Preferences.Get(nameof(DeveloperEmail), "developer@example.com");
+        public static string BetaTestingUrl => Preferences.Get(nameof(BetaTestingUrl), "https://play.google.com/apps/testing");
+        public static string YouTubeChannelUrl => Preferences.Get(nameof(YouTubeChannelUrl), "https://www.youtube.com");
+        public static string InstagramUrl => Preferences.Get(nameof(InstagramUrl), "https://www.instagram.com");
     }
 }
