@@ -1,3 +1,4 @@
+using Shared.Interfaces;
 using Shared.Models;
 using Shared.Models.PackingListModels;
 using Syncfusion.Drawing;

@@ -1,0 +1,18 @@
+using System.Collections.Generic;
+
+namespace Shared.Models.PackingListModels
+{
+    /// <summary>
+    /// What the packing list PDF holds: the groups to print (the packing list page selects all of
+    /// its groups), whether each group starts a new page, and how many blank checkbox lines follow
+    /// each group.
+    /// </summary>
+    public static class PdfSettings
+    {
+        public static List<string> SelectedLists { get; set; } = new List<string>();
+
+        public static bool PlaceEachListOnSeparatePages { get; set; } = false;
+
+        public static int BlankCheckboxesCount { get; set; } = 0;
+    }
+}

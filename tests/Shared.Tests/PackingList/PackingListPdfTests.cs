@@ -1,0 +1,152 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Threading.Tasks;
+using Phone;
+using Shared.Enums;
+using Shared.Interfaces;
+using Shared.Models;
+using Shared.Models.PackingListModels;
+using Shared.Services;
+using UglyToad.PdfPig;
+using UglyToad.PdfPig.Content;
+using Xamarin.Forms;
+using Xunit;
+
+namespace Shared.Tests.PackingList
+{
+    /// <summary>
+    /// The packing list page's Print Current List To PDF, and the rules PdfService lays the PDF out by.
+    /// </summary>
+    public class PackingListPdfTests
+    {
+        const string Blank = "______________";
+
+        [Fact]
+        public void PrintCurrentListToPdf_SavesThePackingListAsPdf()
+        {
+            TestData.FreshPhoneDataFolder();
+            var phone = PhoneHost.Start(notification: null);
+
+            var screen = phone.Run("tap Packing List");
+            Assert.Contains("Clothes", screen);
+            Assert.Contains("Shirts", screen);
+            Assert.Contains("Print Current List To PDF", phone.Run("tap List Options"));
+
+            var saved = Regex.Match(phone.Run("tap Print Current List To PDF"), @"saved PDF: (\S+)");
+            Assert.True(saved.Success);
+
+            var lines = Lines(File.ReadAllBytes(saved.Groups[1].Value)).SelectMany(page => page).ToList();
+            Assert.Equal("Countdown To The Mouse WDW |", lines[0]);
+            Assert.Equal("Clothes |", lines[1]);
+            Assert.Equal("Shirts | Pajamas", lines[2]);
+            Assert.Contains("Day Bag |", lines);
+        }
+
+        [Theory]
+        [InlineData(5, 0, new[] { "A | D", "B | E", "C |" })]
+        [InlineData(3, 3, new[] { "A | C", "B | " + Blank, Blank + " | " + Blank })]
+        [InlineData(2, 3, new[] { "A | B", Blank + " | " + Blank, Blank + " |" })]
+        public void Items_SplitInTwoColumns_OddOneLeft_BlankCheckboxesFillTheRightColumnFirst(int itemCount, int blankCheckboxes, string[] expectedRows)
+        {
+            var pages = Lines(Print(new[] { Group("G", itemCount) }, blankCheckboxes: blankCheckboxes));
+
+            Assert.Equal(new[] { "G |" }.Concat(expectedRows), pages.Single().Skip(1));
+        }
+
+        [Theory]
+        [InlineData(2, false, 1)]
+        [InlineData(56, false, 2)] // the first group ends below 65 % of the page, though the second would fit
+        [InlineData(2, true, 2)]
+        public void Group_StartsOnANewPage_BelowTwoThirdsOrWhenEachListIsOnItsOwnPage(int firstGroupItems, bool separatePages, int expectedPageOfSecond)
+        {
+            var pages = Lines(Print(new[] { Group("First", firstGroupItems), Group("Second", 1) }, separatePages: separatePages));
+
+            Assert.Equal(expectedPageOfSecond, pages.Count);
+            Assert.Contains("Second |", pages[expectedPageOfSecond - 1]);
+        }
+
+        [Fact]
+        public void UnselectedGroups_AreLeftOut()
+        {
+            var groups = new[] { Group("First", 1), Group("Second", 1), Group("Third", 1) };
+
+            var lines = Lines(Print(groups, selected: new[] { "First", "Third" })).Single();
+
+            Assert.Contains("First |", lines);
+            Assert.Contains("Third |", lines);
+            Assert.DoesNotContain("Second |", lines);
+        }
+
+        [Theory]
+        [InlineData(AppNameEnum.BirthdayCountdown, "Birthday List", 0)]
+        [InlineData(AppNameEnum.ChristmasCountdown, "Christmas List", 0)]
+        [InlineData(AppNameEnum.CountdownToTheBeach, "Countdown To The Beach", 0)]
+        [InlineData(AppNameEnum.CountdownToTheMouse, "Countdown To The Mouse WDW", 1)]
+        public void Header_OnEveryPage_NamesTheList_WithTheLogoForTheDisneyCountdown(AppNameEnum app, string header, int logos)
+        {
+            var pdf = Print(new[] { Group("First", 1), Group("Second", 1) }, separatePages: true, app: app);
+
+            Assert.Equal(2, Lines(pdf).Count);
+            Assert.All(Lines(pdf), page => Assert.Equal(header + " |", page[0]));
+            using var document = PdfDocument.Open(pdf);
+            Assert.All(document.GetPages(), page => Assert.Equal(logos, page.GetImages().Count()));
+        }
+
+        static PackingItemGroup Group(string name, int itemCount)
+        {
+            var group = new PackingItemGroup { GroupName = name };
+            for (var index = 0; index < itemCount; index++)
+                group.Add(new PackingItem { ItemName = itemCount <= 26 ? ((char)('A' + index)).ToString() : "Item" + index });
+            return group;
+        }
+
+        /// <summary>
+        /// Prints the groups through PdfService on a started phone; returns the PDF.
+        /// </summary>
+        static byte[] Print(PackingItemGroup[] groups, string[] selected = null, bool separatePages = false, int blankCheckboxes = 0, AppNameEnum app = AppNameEnum.CountItDown)
+        {
+            TestData.FreshPhoneDataFolder();
+            PhoneHost.Start(notification: null);
+            var save = new SavedPdf();
+            DependencyService.RegisterSingleton<ISave>(save);
+            AppSettings.CurrentAppNameEnum = app;
+            PdfSettings.SelectedLists = (selected ?? groups.Select(group => group.GroupName)).ToList();
+            PdfSettings.PlaceEachListOnSeparatePages = separatePages;
+            PdfSettings.BlankCheckboxesCount = blankCheckboxes;
+
+            PdfService.GeneratePdf(new System.Collections.ObjectModel.ObservableCollection<PackingItemGroup>(groups));
+
+            return save.Pdf;
+        }
+
+        /// <summary>
+        /// Each page's text lines, top down, as "left column | right column".
+        /// </summary>
+        static List<string[]> Lines(byte[] pdf)
+        {
+            using var document = PdfDocument.Open(pdf);
+            return document.GetPages().Select(page => page.GetWords()
+                .GroupBy(word => Math.Round(word.Letters[0].StartBaseLine.Y))
+                .OrderByDescending(line => line.Key)
+                .Select(line => ($"{Column(line, page, true)} | {Column(line, page, false)}").Trim())
+                .ToArray()).ToList();
+        }
+
+        static string Column(IEnumerable<Word> line, UglyToad.PdfPig.Content.Page page, bool left) =>
+            string.Join(" ", line.Where(word => word.BoundingBox.Left < page.Width / 2 == left).Select(word => word.Text));
+
+        sealed class SavedPdf : ISave
+        {
+            public byte[] Pdf;
+
+            public Task SavePdf(MemoryStream stream)
+            {
+                Pdf = stream.ToArray();
+                return Task.CompletedTask;
+            }
+        }
+    }
+}
