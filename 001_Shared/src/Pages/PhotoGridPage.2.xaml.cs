@@ -4,11 +4,12 @@ using Xamarin.Forms.Xaml;
 
 namespace Shared.Pages
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class PhotoGridPage : Shared.CustomControls.BackOverrideContentPage
     {
         private sealed partial class PhotoRowTemplate
         {
+            internal PhotoGridPage root;
+
             /// <summary>
             /// Builds one list row holding two photo cells side by side; each cell binds to its own
             /// sub-object on the row's binding context.

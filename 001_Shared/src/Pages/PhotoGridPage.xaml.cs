@@ -7,18 +7,14 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Xamarin.Forms.PlatformConfiguration;
 using IAP;
-using Shared.Interface;
 using Shared.CustomControls;
 using Shared.Singleton;
-using FFImageLoading.Work;
 using Shared.Enums;
 using System.Collections.Generic;
 using FFImageLoading.Forms;
 using Shared.Pages;
-using FFImageLoading.Transformations;
 using Shared.ImageUploader;
 using Shared.Models;
-using Xamarin.CommunityToolkit.Extensions;
 
 namespace Shared.Pages
 {
@@ -41,15 +37,60 @@ namespace Shared.Pages
                 btnWatchAdsPhotos.IsVisible = false;
                 btnWatchAdsSlideshow.IsVisible = false;
             }
+
+            // The switch, interval picker and Select All follow the shared slideshow state.
+            BindingContext = SingletonSlideshow.Instance;
+
+            // In the order the picker's switch reads: index 0 is the 8 second default.
+            foreach (var seconds in SlideshowIntervals)
+                slideshowIntervalPicker.Items.Add($"{seconds} sec");
+            slideshowIntervalPicker.SelectedIndex = Math.Max(0, Array.IndexOf(SlideshowIntervals, SingletonSlideshow.Instance.SlideShowNextItemTimeInterval));
+        }
+
+        private static readonly int[] SlideshowIntervals = { 8, 10, 15, 20, 25, 30, 60, 120, 300 };
+
+        protected override void OnAppearing()
+        {
+            base.OnAppearing();
+
+            // Reloaded on each appearance, so a photo added from the gallery shows on return.
+            LoadPhotos();
+        }
+
+        private void LoadPhotos()
+        {
+            PhotoListview.ItemsSource = Directory.GetFiles(ClassCustomAppBase.PhotosFolder).OrderBy(f => f).Select(f => new DomainSelectPhoto { Path = f }).ToList();
+        }
+
+        /// <summary>
+        /// Opens the premium overlay with the store's price on the purchase button; free builds
+        /// also offer the ad unlocks.
+        /// </summary>
+        private async void ShowPurchaseOverlay()
+        {
+            if (SingletonPackageName.Instance.IsFreeVersion)
+                txtOr.IsVisible = btnWatchAdDevicePhoto.IsVisible = btnWatchAdsPhotos.IsVisible = btnWatchAdsSlideshow.IsVisible = true;
+            PurchaseOverlayLayout.IsVisible = true;
+
+            await new Services.PurchaseService().GetProductDetails();
+            btnPurchase.Text = $"Purchase Premium {AppSettings.ProductIdLocalizedPrice}";
         }
 
         private async void myBackButton_Clicked(object sender, EventArgs e)
         {
-            await Shell.Current.Navigation.PopAsync();
+            await Navigation.PopAsync();
         }
 
         private async void SwitchSlideshow_Toggled(object sender, ToggledEventArgs e)
         {
+            // Without the slideshow unlock the switch goes back off and the premium overlay opens.
+            if (switchSlideshow.IsToggled && !SelectOverlayItem.Instance.SlideShow && !SingletonPackageName.Instance.SpecialUnlocks.Any(x => x == "SpecialUnlock_NoAds"))
+            {
+                switchSlideshow.IsToggled = false;
+                ShowPurchaseOverlay();
+                return;
+            }
+
             SingletonSlideshow.Instance.SlideshowEnabled = switchSlideshow.IsToggled;
 
             if (switchSlideshow.IsToggled)
@@ -84,7 +125,7 @@ namespace Shared.Pages
                         // Resetting the index raises SelectedIndexChanged again; that nested call
                         // lands in case 0 and returns without doing anything.
                         slideshowIntervalPicker.SelectedIndex = 0;
-                        await Shell.Current.Navigation.PushModalAsync(new InAppIncludedWithPremium());
+                        await Navigation.PushModalAsync(new InAppIncludedWithPremium());
                     }
                     break;
                 case 2:
@@ -95,7 +136,7 @@ namespace Shared.Pages
                     {
                         await CustomDialog(AppResources.AppMsgSlideshowSingleDelayAlert);
                         slideshowIntervalPicker.SelectedIndex = 0;
-                        await Shell.Current.Navigation.PushModalAsync(new InAppIncludedWithPremium());
+                        await Navigation.PushModalAsync(new InAppIncludedWithPremium());
                     }
                     break;
                 case 3:
@@ -106,7 +147,7 @@ namespace Shared.Pages
                     {
                         await CustomDialog(AppResources.AppMsgSlideshowSingleDelayAlert);
                         slideshowIntervalPicker.SelectedIndex = 0;
-                        await Shell.Current.Navigation.PushModalAsync(new InAppIncludedWithPremium());
+                        await Navigation.PushModalAsync(new InAppIncludedWithPremium());
                     }
                     break;
                 case 4:
@@ -119,7 +160,7 @@ namespace Shared.Pages
                     {
                         await CustomDialog(AppResources.AppMsgSlideshowSingleDelayAlert);
                         slideshowIntervalPicker.SelectedIndex = 0;
-                        await Shell.Current.Navigation.PushModalAsync(new InAppIncludedWithPremium());
+                        await Navigation.PushModalAsync(new InAppIncludedWithPremium());
                     }
                     break;
                 case 5:
@@ -130,7 +171,7 @@ namespace Shared.Pages
                     {
                         await CustomDialog(AppResources.AppMsgSlideshowSingleDelayAlert);
                         slideshowIntervalPicker.SelectedIndex = 0;
-                        await Shell.Current.Navigation.PushModalAsync(new InAppIncludedWithPremium());
+                        await Navigation.PushModalAsync(new InAppIncludedWithPremium());
                     }
                     break;
                 case 6:
@@ -141,7 +182,7 @@ namespace Shared.Pages
                     {
                         await CustomDialog(AppResources.AppMsgSlideshowSingleDelayAlert);
                         slideshowIntervalPicker.SelectedIndex = 0;
-                        await Shell.Current.Navigation.PushModalAsync(new InAppIncludedWithPremium());
+                        await Navigation.PushModalAsync(new InAppIncludedWithPremium());
                     }
                     break;
                 case 7:
@@ -152,7 +193,7 @@ namespace Shared.Pages
                     {
                         await CustomDialog(AppResources.AppMsgSlideshowSingleDelayAlert);
                         slideshowIntervalPicker.SelectedIndex = 0;
-                        await Shell.Current.Navigation.PushModalAsync(new InAppIncludedWithPremium());
+                        await Navigation.PushModalAsync(new InAppIncludedWithPremium());
                     }
                     break;
                 case 8:
@@ -163,7 +204,7 @@ namespace Shared.Pages
                     {
                         await CustomDialog(AppResources.AppMsgSlideshowSingleDelayAlert);
                         slideshowIntervalPicker.SelectedIndex = 0;
-                        await Shell.Current.Navigation.PushModalAsync(new InAppIncludedWithPremium());
+                        await Navigation.PushModalAsync(new InAppIncludedWithPremium());
                     }
                     break;
 
@@ -259,6 +300,24 @@ namespace Shared.Pages
             }
         }
 
+        /// <summary>
+        /// Picks the photo named by the tapped cell, as a tap on a list row does.
+        /// </summary>
+        private void Photo_Tapped(object sender, EventArgs e)
+        {
+            var photo = new DomainSelectPhoto { Path = Path.Combine(ClassCustomAppBase.PhotosFolder, (string)((TappedEventArgs)e).Parameter) };
+            PhotoListview_ItemSelected(PhotoListview, new SelectedItemChangedEventArgs(photo, -1));
+        }
+
+        /// <summary>
+        /// Deletes the user's own photo named by the cell and refreshes the list.
+        /// </summary>
+        private void DeleteUserPhotoButton_Clicked(object sender, EventArgs e)
+        {
+            File.Delete(Path.Combine(ClassCustomAppBase.PhotosFolder, (string)((ImageButton)sender).CommandParameter));
+            LoadPhotos();
+        }
+
         private void BtnNoThankYou_Clicked(object sender, EventArgs e)
         {
             PurchaseOverlayLayout.IsVisible = false;
@@ -267,19 +326,19 @@ namespace Shared.Pages
         private async void BtnPurchase_Clicked(object sender, EventArgs e)
         {
             PurchaseOverlayLayout.IsVisible = false;
-            await Shell.Current.Navigation.PushModalAsync(new InAppIncludedWithPremium());
+            await Navigation.PushModalAsync(new InAppIncludedWithPremium());
         }
 
         private void CheckForPreviousPurchase(object sender, EventArgs e)
         {
             PurchaseOverlayLayout.IsVisible = false;
             // This push is not awaited, so the handler returns before navigation finishes.
-            Shell.Current.Navigation.PushModalAsync(new CheckForPreviousPurchasePage());
+            Navigation.PushModalAsync(new CheckForPreviousPurchasePage());
         }
 
         private async void ShowIncludedWithPremium(object sender, EventArgs e)
         {
-            await Shell.Current.Navigation.PushModalAsync(new InAppIncludedWithPremium());
+            await Navigation.PushModalAsync(new InAppIncludedWithPremium());
         }
 
         private async void btnWatchAdDevicePhoto_Clicked(object sender, EventArgs e)
@@ -297,7 +356,7 @@ namespace Shared.Pages
                 {
                     activityIndicator.IsVisible = false;
                     activityIndicator.IsRunning = false;
-                    Shell.Current.Navigation.PushAsync(new PhotoGalleryPage());
+                    Navigation.PushAsync(new PhotoGalleryPage());
                 });
             });
 

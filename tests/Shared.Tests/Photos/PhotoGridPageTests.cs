@@ -1,0 +1,236 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
+using IAP;
+using Phone;
+using Plugin.InAppBilling;
+using Shared.ImageUploader;
+using Shared.Models;
+using Shared.Pages;
+using Shared.Singleton;
+using SQLite;
+using Xamarin.Forms;
+using Xunit;
+
+namespace Shared.Tests.Photos
+{
+    /// <summary>
+    /// The Select Photos page, its premium overlay and the full screen slideshow, as a user meets them.
+    /// </summary>
+    public class PhotoGridPageTests : IDisposable
+    {
+        const string PremiumText = "This feature is available with the premium version";
+
+        public void Dispose()
+        {
+            CrossInAppBilling.Current.Purchases.Clear();
+            SingletonPackageName.Instance.IsFreeVersion = true;
+        }
+
+        // A fresh phone on the Select Photos page; the app's in-memory unlocks start locked.
+        static PhoneHost OpenSelectPhotos()
+        {
+            TestData.FreshPhoneDataFolder();
+            SingletonSlideshow.Instance.SlideshowEnabled = false;
+            SingletonSlideshow.Instance.SlideShowNextItemTimeInterval = 8;
+            SelectOverlayItem.Instance.SlideShow = false;
+            var phone = PhoneHost.Start();
+            phone.Run("tap Select Photos");
+            Assert.IsType<PhotoGridPage>(phone.CurrentPage);
+            return phone;
+        }
+
+        // Runs an action on the phone's UI thread, as a touch the phone cannot name would.
+        static string OnUi(PhoneHost phone, Action action)
+        {
+            Device.BeginInvokeOnMainThread(action);
+            return phone.Run("show");
+        }
+
+        static T Named<T>(PhoneHost phone, string name) => phone.CurrentPage.FindByName<T>(name);
+
+        static string[] Listed(PhoneHost phone) =>
+            Named<ListView>(phone, "PhotoListview").ItemsSource.Cast<DomainSelectPhoto>().Select(p => Path.GetFileName(p.Path)).ToArray();
+
+        [Fact]
+        public void TappingAPhotoCopiesItForTheWidgetAndAMissingOneIsSkipped()
+        {
+            var phone = OpenSelectPhotos();
+            var photo2 = Path.Combine(ClassCustomAppBase.PhotosFolder, "Photo2.png");
+            File.WriteAllText(photo2, "photo two");
+
+            // A tap on a row selects its item (the phone's screen does not print the row images).
+            var list = Named<ListView>(phone, "PhotoListview");
+            var photos = list.ItemsSource.Cast<DomainSelectPhoto>().ToList();
+            Assert.Equal(new[] { "Photo1.png", "Photo2.png", "Photo3.png", "Photo4.png" }, Listed(phone));
+            OnUi(phone, () => list.SelectedItem = photos[1]);
+            Assert.Equal("photo two", File.ReadAllText(ClassCustomAppBase.CreatorLabelText.CreatorImageFile));
+            Assert.Equal(photo2, SingletonSelectedPath.Instance.selectedPhotoPath);
+            Assert.True(SelectOverlayItem.Instance.HasImageSelected);
+
+            File.Delete(photos[2].Path);
+            OnUi(phone, () => list.SelectedItem = photos[2]);
+            Assert.Equal(photo2, SingletonSelectedPath.Instance.selectedPhotoPath);
+        }
+
+        [Fact]
+        public async Task SlideshowSwitchOpensThePremiumOverlayUntilUnlockedThenFillsTheSlideshow()
+        {
+            var phone = OpenSelectPhotos();
+            Assert.False(Named<Picker>(phone, "slideshowIntervalPicker").IsEnabled);
+
+            var screen = phone.Run("set switchSlideshow on");
+            Assert.Contains(PremiumText, screen);
+            Assert.Contains("Switch switchSlideshow: off", screen);
+
+            Assert.DoesNotContain(PremiumText, phone.Run("tap X"));
+            SelectOverlayItem.Instance.SlideShow = true;
+            screen = phone.Run("set switchSlideshow on");
+            Assert.DoesNotContain(PremiumText, screen);
+            Assert.True(SingletonSlideshow.Instance.SlideshowEnabled);
+            Assert.True(Named<Picker>(phone, "slideshowIntervalPicker").IsEnabled);
+            Assert.Equal(4, (await ClassCustomAppBase.AppDatabase.GetSlideShowPictures()).Count);
+        }
+
+        [Fact]
+        public async Task LongerIntervalNeedsPremiumAndFullScreenSlideshowShowsPhotosAtTheInterval()
+        {
+            var phone = OpenSelectPhotos();
+            var screen = phone.Run("set slideshowIntervalPicker 10 sec");
+            Assert.Contains("{8 sec | 10 sec | 15 sec | 20 sec | 25 sec | 30 sec | 60 sec | 120 sec | 300 sec}", screen);
+            Assert.Contains(AppResources.AppMsgSlideshowSingleDelayAlert, screen);
+            phone.Run("tap OK");
+            Assert.IsType<InAppIncludedWithPremium>(phone.CurrentPage);
+            Assert.Equal(8, SingletonSlideshow.Instance.SlideShowNextItemTimeInterval);
+            phone.Run("back");
+            Assert.Equal(0, Named<Picker>(phone, "slideshowIntervalPicker").SelectedIndex);
+
+            // Premium through the real path: the store, set by this test, holds a purchase.
+            CrossInAppBilling.Current.Purchases.Add(new InAppBillingPurchase { ProductId = "cttm_app_purchase299", State = PurchaseState.Purchased });
+            Assert.True(await new Services.PurchaseService().WasItemPurchased());
+            phone.Run("set slideshowIntervalPicker 10 sec");
+            Assert.Equal(10, SingletonSlideshow.Instance.SlideShowNextItemTimeInterval);
+
+            // A one second interval keeps the wait short.
+            SingletonSlideshow.Instance.SlideShowNextItemTimeInterval = 1;
+            phone.Run("back");
+            phone.Run("tap Full Screen Slideshow");
+            var slideshow = Assert.IsType<FullScreenSlideshowPage>(phone.CurrentPage);
+            string Shown() => Path.GetFileName(((FileImageSource)((Image)slideshow.Content).Source).File);
+            Assert.Equal("Photo1.png", Shown());
+            Thread.Sleep(1400);
+            Assert.Equal("Photo2.png", Shown());
+        }
+
+        [Fact]
+        public void SelectAllTogglesToDeselectAllAndBack()
+        {
+            var phone = OpenSelectPhotos();
+            SelectOverlayItem.Instance.SlideShow = true;
+            phone.Run("set switchSlideshow on");
+
+            Assert.Contains("Deselect All", phone.Run("tap Select All"));
+            Assert.True(SelectOverlayItem.Instance.isSelectAllOn);
+            Assert.DoesNotContain("Deselect All", phone.Run("tap Deselect All"));
+            Assert.False(SelectOverlayItem.Instance.isSelectAllOn);
+        }
+
+        [Fact]
+        public void PremiumOverlayButtonsAndBack()
+        {
+            var phone = OpenSelectPhotos();
+            Assert.Contains("[Purchase Premium $2.99]", phone.Run("set switchSlideshow on"));
+            phone.Run("tap Purchase Premium");
+            Assert.IsType<InAppIncludedWithPremium>(phone.CurrentPage);
+            phone.Run("back");
+
+            // Two ads unlock the slideshow.
+            phone.Run("set switchSlideshow on");
+            Assert.Contains("AD watched 1/2", phone.Run("tap Watch 5 Short Ads To Unlock The Slideshow"));
+            phone.Run("tap OK");
+            Assert.Contains("AD watched 2/2", phone.Run("tap Watch 5 Short Ads To Unlock The Slideshow"));
+            phone.Run("tap OK");
+            Thread.Sleep(4500);
+            Assert.DoesNotContain(PremiumText, phone.Run("show"));
+            Assert.True(SelectOverlayItem.Instance.SlideShow);
+
+            // An ad, then the phone's pictures to add one from.
+            SelectOverlayItem.Instance.SlideShow = false;
+            File.WriteAllText(Path.Combine(ClassCustomAppBase.PhonePicturesFolder, "Beach.png"), "beach");
+            phone.Run("set switchSlideshow on");
+            Assert.Contains("[phone] rewarded ad shown and watched", phone.Run("tap Watch A Short Ad To Upload A Photo"));
+            Assert.IsType<PhotoGalleryPage>(phone.CurrentPage);
+            phone.Run("tap Beach.png");
+            Assert.IsType<PhotoGridPage>(phone.CurrentPage);
+            Assert.Contains("Beach.png", Listed(phone));
+
+            // An ad unlocks two photos, kept in the local database.
+            phone.Run("set switchSlideshow on");
+            Assert.DoesNotContain(PremiumText, phone.Run("tap Watch A Short Ad To Unlock 2 Random Photos"));
+            using (var db = new SQLiteConnection(AppDatabase.DatabasePath))
+                Assert.True(db.Find<LocalSQLiteSetting>(1).UnlockTwoPhotos);
+
+            // The page's own back button leaves it.
+            phone.Run("tap back_arrow.png");
+            Assert.IsNotType<PhotoGridPage>(phone.CurrentPage);
+        }
+
+        [Fact]
+        public void PaidBuildsHideTheAdButtons()
+        {
+            SingletonPackageName.Instance.IsFreeVersion = false;
+            var screen = OpenSelectPhotos().Run("set switchSlideshow on");
+            Assert.Contains(PremiumText, screen);
+            Assert.DoesNotContain("Watch", screen);
+        }
+
+        [Fact]
+        public void PurchaseFindsTheStoreUnpaidAndTheCheckFindsNoPurchase()
+        {
+            var phone = OpenSelectPhotos();
+            phone.Run("set switchSlideshow on");
+            phone.Run("tap here");
+            Assert.Contains("App not purchased, continuing Ad Supported version.", phone.Run("tap Purchase"));
+            Assert.False(AppSettings.FullApp);
+            phone.Run("tap OK");
+            phone.Run("back");
+
+            phone.Run("set switchSlideshow on");
+            Assert.Contains("No previous purchase was found.", TapSpanAfter(phone, "Already purchased? Tap "));
+            Assert.IsType<CheckForPreviousPurchasePage>(phone.CurrentPage);
+        }
+
+        [Fact]
+        public void RowTemplateCellsPickAndDeleteTheirPhotos()
+        {
+            var phone = OpenSelectPhotos();
+            const BindingFlags hidden = BindingFlags.Instance | BindingFlags.NonPublic;
+            var rowType = typeof(PhotoGridPage).GetNestedType("PhotoRowTemplate", hidden);
+            var row = Activator.CreateInstance(rowType, true);
+            rowType.GetField("root", hidden).SetValue(row, phone.CurrentPage);
+            var cell = (ViewCell)rowType.GetMethod("LoadDataTemplate", hidden).Invoke(row, null);
+            cell.BindingContext = new { ColumnOneImageCell = new { ImageName = "Photo1.png" }, ColumnTwoImageCell = new { ImageName = "Photo2.png", IsUserDevicePhoto = true } };
+            var photo = Walk(cell.View).OfType<Image>().First(i => i.GestureRecognizers.Count > 0);
+            var delete = Walk(cell.View).OfType<ImageButton>().Last();
+
+            OnUi(phone, () => ((TapGestureRecognizer)photo.GestureRecognizers[0]).SendTapped(photo));
+            Assert.Equal(Path.Combine(ClassCustomAppBase.PhotosFolder, "Photo1.png"), SingletonSelectedPath.Instance.selectedPhotoPath);
+            OnUi(phone, () => ((IButtonController)delete).SendClicked());
+            Assert.False(File.Exists(Path.Combine(ClassCustomAppBase.PhotosFolder, "Photo2.png")));
+            Assert.DoesNotContain("Photo2.png", Listed(phone));
+        }
+
+        static System.Collections.Generic.IEnumerable<Element> Walk(Element e) =>
+            new[] { e }.Concat(((IElementController)e).LogicalChildren.SelectMany(Walk));
+
+        // Taps the span after the one reading `before` (both overlay links read "here").
+        static string TapSpanAfter(PhoneHost phone, string before)
+        {
+            var label = Walk(phone.CurrentPage).OfType<Label>().First(l => l.FormattedText?.Spans[0].Text == before);
+            return OnUi(phone, () => ((TapGestureRecognizer)label.FormattedText.Spans[1].GestureRecognizers[0]).SendTapped(label));
+        }
+    }
+}
