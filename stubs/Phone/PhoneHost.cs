@@ -24,6 +24,8 @@ public sealed class PhoneHost
     readonly StringWriter output = new StringWriter();
     readonly List<object> alerts = new List<object>();
     readonly HashSet<Page> shown = new HashSet<Page>();
+    readonly HashSet<VisualElement> pickers = new HashSet<VisualElement>();
+    VisualElement openPicker;
     readonly ConditionalWeakTable<ItemsView, Dictionary<object, View>> itemViews = new();
     Application app;
 
@@ -136,6 +138,9 @@ public sealed class PhoneHost
     // show) and Disappearing to those that left it.
     void Reconcile()
     {
+        foreach (var picker in shown.SelectMany(AllElements).OfType<VisualElement>().Where(e => e is Picker || e is DatePicker || e is TimePicker))
+            if (pickers.Add(picker))
+                picker.FocusChangeRequested += (sender, args) => OpenPicker(picker, args);
         for (var pass = 0; pass < 5; pass++)
         {
             var visible = Shown(Root()).ToList();
@@ -171,8 +176,27 @@ public sealed class PhoneHost
             Console.WriteLine("[phone] unknown command: " + command + " (tap TEXT, set NAME VALUE, back, show, quit)");
     }
 
+    // A picker asked for focus opens its list or dialog, as Android does, until one is chosen.
+    void OpenPicker(VisualElement picker, VisualElement.FocusRequestArgs args)
+    {
+        args.Result = args.Focus;
+        openPicker = args.Focus ? picker : null;
+        ((IVisualElementController)picker).SetValueFromRenderer(IsFocusedKey, args.Focus);
+    }
+
+    static IEnumerable<Element> AllElements(Element e) =>
+        new[] { e }.Concat(((IElementController)e).LogicalChildren.SelectMany(AllElements));
+
     void Tap(string text)
     {
+        if (openPicker is Picker list)
+        {
+            var index = list.Items.ToList().FindIndex(i => Same(i, text));
+            if (index >= 0)
+                list.SelectedIndex = index;
+            list.Unfocus();
+            return;
+        }
         if (alerts.Count > 0)
         {
             var button = AlertButtons(alerts[^1]).FirstOrDefault(b => Same(b, text));
@@ -182,17 +206,15 @@ public sealed class PhoneHost
                 Answer(button);
             return;
         }
+        var found = false;
         foreach (var exact in new[] { true, false })
             foreach (var element in OnScreen())
             {
                 var span = (element as Label)?.FormattedText?.Spans.FirstOrDefault(s => Matches(s.Text, text, exact));
-                if (span != null || Matches(TextOf(element), text, exact))
-                {
-                    Activate(element, span, text);
+                if ((span != null || Matches(TextOf(element), text, exact)) && (found = true) && Activate(element, span, text))
                     return;
-                }
             }
-        Console.WriteLine("[phone] nothing to tap: " + text);
+        Console.WriteLine(found ? "[phone] " + text + " is not tappable" : "[phone] nothing to tap: " + text);
     }
 
     static bool Same(string a, string b) => string.Equals(a?.Trim(), b?.Trim(), StringComparison.OrdinalIgnoreCase);
@@ -201,13 +223,13 @@ public sealed class PhoneHost
         !string.IsNullOrWhiteSpace(shown) && (exact ? Same(shown, text) : shown.Contains(text, StringComparison.OrdinalIgnoreCase));
 
     // A button clicks; else the nearest tap recogniser (span, view, ancestor), list row or item.
-    void Activate(Element element, Span span, string text)
+    bool Activate(Element element, Span span, string text)
     {
         var spanTap = span?.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault();
         if (spanTap != null)
         {
             SendTapped(spanTap, (View)element);
-            return;
+            return true;
         }
         if (element is IButtonController button)
         {
@@ -215,7 +237,7 @@ public sealed class PhoneHost
                 button.SendClicked();
             else
                 Console.WriteLine("[phone] " + text + " is disabled");
-            return;
+            return true;
         }
         for (var e = element; e != null && !(e is Page); e = e.Parent)
         {
@@ -223,7 +245,7 @@ public sealed class PhoneHost
             if (tap != null)
             {
                 SendTapped(tap, (View)e);
-                return;
+                return true;
             }
             if (e is Cell cell && cell.Parent is ListView list)
             {
@@ -234,15 +256,15 @@ public sealed class PhoneHost
                     for (var g = 0; g < items.Count; g++)
                         if (items.GetGroup(g).IndexOf(cell) is var index && index >= 0)
                             list.NotifyRowTapped(g, index, cell);
-                return;
+                return true;
             }
             if (e.Parent is SelectableItemsView selectable && selectable.SelectionMode != SelectionMode.None)
             {
                 selectable.SelectedItem = e.BindingContext;
-                return;
+                return true;
             }
         }
-        Console.WriteLine("[phone] " + text + " is not tappable");
+        return false;
     }
 
     static void SendTapped(TapGestureRecognizer tap, View view) =>
@@ -266,7 +288,7 @@ public sealed class PhoneHost
     // set NAME VALUE: the control whose placeholder, title or x:Name is the longest match.
     void Set(string rest)
     {
-        var (element, name) = OnScreen()
+        var (element, name) = OnScreen().Concat(openPicker == null ? new Element[0] : new[] { openPicker })
             .SelectMany(e => NamesOf(e).Select(n => (e, n)))
             .Where(c => Same(c.n, rest) || rest.StartsWith(c.n + " ", StringComparison.OrdinalIgnoreCase))
             .OrderByDescending(c => c.n.Length).FirstOrDefault();
@@ -306,11 +328,13 @@ public sealed class PhoneHost
     }
 
     // The user opens the control, changes it and leaves it: Focused, the change, Unfocused.
-    static void Focus(VisualElement view, Action change)
+    void Focus(VisualElement view, Action change)
     {
         ((IVisualElementController)view).SetValueFromRenderer(IsFocusedKey, true);
         change();
         ((IVisualElementController)view).SetValueFromRenderer(IsFocusedKey, false);
+        if (openPicker == view)
+            openPicker = null;
     }
 
     static IEnumerable<string> NamesOf(Element e) => e is InputView || e is Switch || e is Picker || e is DatePicker || e is TimePicker
@@ -324,6 +348,8 @@ public sealed class PhoneHost
         var modals = Proxy(app).ModalStack;
         if (alerts.Count > 0)
             Answer(null);
+        else if (openPicker != null)
+            openPicker.Unfocus();
         else if (menu != null)
             menu.IsPresented = false;
         else if (modals.Count > 0)
@@ -396,6 +422,8 @@ public sealed class PhoneHost
         var lines = alerts.Select(a => (a is AlertArguments alert ? "ALERT " + alert.Title + ": " + alert.Message : "ACTION SHEET " + ((ActionSheetArguments)a).Title)
             + "  " + string.Concat(AlertButtons(a).Where(b => b != null).Select(b => "[" + b + "]"))).ToList();
         Render(Root(), lines, "");
+        if (openPicker != null)
+            lines.Add("OPEN " + Describe(openPicker) + (openPicker is Picker ? "  (tap an item)" : "  (set " + openPicker.StyleId + " VALUE)"));
         return string.Join("\n", lines) + "\n";
     }
 
