@@ -15,7 +15,7 @@ namespace Shared.Pages.WeatherPages
         /// </summary>
         private void InitializeComponent()
         {
-            var viewModel = new AddressesViewModel();
+            var viewModel = AppData.Appdata.WeatherViewModel;
             var captionColor = Color.FromRgb(125, 125, 125);
 
             Binding ExpanderIsExpandedBinding() =>
@@ -363,7 +363,7 @@ namespace Shared.Pages.WeatherPages
             forecastList.SetBinding(BindableLayout.ItemsSourceProperty, "DaysWeatherList");
 
             var forecastTemplate = new DataTemplate();
-            var forecastTemplateLoader = new DaysWeatherTemplateLoader
+            var forecastTemplateLoader = new le
             {
                 parentValues = new object[] { forecastTemplate, forecastList, forecastScrollView, mainGrid, this },
                 root = this

@@ -4,7 +4,6 @@ using iOSSpecific = Xamarin.Forms.PlatformConfiguration.iOSSpecific;
 
 namespace Shared.Pages.WeatherPages
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class Weather : ContentPage
     {
         private void __InitComponentRuntime()
@@ -88,7 +87,7 @@ namespace Shared.Pages.WeatherPages
             // The same handler is attached to both lists; judging by its name, it resets the
             // selection to null so the same row can be tapped again.
             savedList.ItemSelected += SetSelectedToNull_ItemSelected;
-            savedList.ItemTemplate = new DataTemplate(LoadSavedLocationTemplate);
+            savedList.ItemTemplate = CreateSavedWeatherLocationTemplate();
             savedLocations.Children.Add(savedList);
 
             grid.Children.Add(savedLocations);
@@ -108,7 +107,7 @@ namespace Shared.Pages.WeatherPages
             searchList.SeparatorVisibility = SeparatorVisibility.None;
             searchList.SetValue(iOSSpecific.ListView.SeparatorStyleProperty, iOSSpecific.SeparatorStyle.FullWidth);
             searchList.ItemSelected += SetSelectedToNull_ItemSelected;
-            searchList.ItemTemplate = new DataTemplate(LoadSearchResultTemplate);
+            searchList.ItemTemplate = currentPlaceMatchDataTemplate;
             return searchList;
         }
     }

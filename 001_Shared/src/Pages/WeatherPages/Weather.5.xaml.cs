@@ -1,7 +1,5 @@
 using Shared.Pages.WeatherPages.ViewModels;
 using Shared.Models;
-using Xamarin.CommunityToolkit.Extensions;
-using Xamarin.CommunityToolkit.ObjectModel;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Xamarin.Essentials;

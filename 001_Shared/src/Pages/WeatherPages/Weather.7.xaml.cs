@@ -25,7 +25,7 @@ namespace Shared.Pages.WeatherPages
             // measured height.
             hoursView.SetBinding(VisualElement.HeightRequestProperty, "HourlyPanalHight");
             hoursView.ItemsLayout = hoursLayout;
-            hoursView.ItemTemplate = new DataTemplate(LoadHourItemTemplate);
+            hoursView.ItemTemplate = HourlyForecastTemplate;
 
             var weatherBackgroundLayout = new StackLayout();
             weatherBackgroundLayout.Children.Add(hoursView);

@@ -6,7 +6,6 @@ using Xamarin.Forms.Xaml;
 
 namespace Shared.Pages.WeatherPages
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class Weather : ContentPage
     {
         private static readonly Color DateHourColor = Color.FromHex("#757575");

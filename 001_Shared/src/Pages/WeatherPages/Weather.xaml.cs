@@ -7,9 +7,7 @@ using Shared.FrameworkOverrides;
 using Shared.Pages.WeatherPages.ViewModels;
 using Shared.Pages.WeatherPages.Services;
 using Shared.Pages.MainPage;
-using Shared.Messages;
 using Xamarin.CommunityToolkit.UI.Views;
-using Shared.Pages.VoiceChat;
 
 namespace Shared.Pages.WeatherPages
 {

@@ -1,0 +1,45 @@
+using Xamarin.Forms;
+
+namespace Shared.Pages.WeatherPages
+{
+    /// <summary>
+    /// The named views and the template loaders that join the page's pieces.
+    /// </summary>
+    public partial class Weather : ContentPage
+    {
+        private Button myBackButton;
+        private Picker UnitGroupPicker;
+        private StackLayout WeatherForecastList;
+
+        /// <summary>
+        /// Loads the saved-addresses expander's content: the address search.
+        /// </summary>
+        private sealed class SavedAddressesTemplateLoader
+        {
+            internal object[] parentValues;
+            internal Weather root;
+
+            internal object LoadDataTemplate() => root.LoadAddressSearchTemplate();
+        }
+
+        /// <summary>
+        /// Loads one day card; parentValues are the elements above it, innermost first.
+        /// </summary>
+        private sealed partial class le
+        {
+            internal object[] parentValues;
+            internal Weather root;
+        }
+
+        /// <summary>
+        /// Loads a day's Hourly expander content: the hours strip.
+        /// </summary>
+        private sealed class lf
+        {
+            internal object[] parentValues;
+            internal Weather root;
+
+            internal object LoadDataTemplate() => root.LoadHourlyForecastLayout();
+        }
+    }
+}

@@ -1,0 +1,185 @@
+using System;
+using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Threading.Tasks;
+using Newtonsoft.Json.Linq;
+using Phone;
+using Shared.Pages.MainPage;
+using Shared.Pages.WeatherPages;
+using Shared.Pages.WeatherPages.Services;
+using Shared.Pages.WeatherPages.ViewModels;
+using Xamarin.Forms;
+using Xunit;
+
+namespace Shared.Tests.WeatherPage
+{
+    /// <summary>
+    /// Issue 5: the Weather page against MariaDB (.ci/mariadb) and the weather service stand-in.
+    /// </summary>
+    public class WeatherTests : IClassFixture<WeatherServerFixture>
+    {
+        static readonly WeatherLocation Chicago = new WeatherLocation { MainText = "Chicago, IL", SecondaryText = "60601, US", Latitude = 41.8858, Longitude = -87.6181 };
+        static readonly WeatherLocation Anchorage = new WeatherLocation { MainText = "Anchorage, AK", SecondaryText = "99501, US", Latitude = 61.2164, Longitude = -149.8762 };
+        readonly WeatherServerFixture weatherServer;
+
+        public WeatherTests(WeatherServerFixture weatherServer)
+        {
+            this.weatherServer = weatherServer;
+            TestData.FreshPhoneDataFolder();
+        }
+
+        static AddressesViewModel ViewModel(PhoneHost phone) => (AddressesViewModel)phone.CurrentPage.BindingContext;
+
+        [Fact]
+        public void PageShowsTheCurrentConditionsDaysAndHours()
+        {
+            AddressesService.SaveWeatherLocation(Chicago);
+            var phone = PhoneHost.Start();
+            var screen = phone.Run("tap Weather");
+            var now = ViewModel(phone).CurrentConditions;
+            var today = ViewModel(phone).DaysWeatherList[0];
+            foreach (var text in new[] { "Chicago, IL 60601, US", now.Temperature, now.Conditions, now.DateCurrent, now.FeelslikeFormatted, now.HumidityFormatted,
+                now.SunriseFormatted, now.SunsetFormatted, "UV Index", today.DateDay, today.TemperatureLow, today.TemperatureHigh, today.Description })
+                Assert.Contains(text, screen);
+            Assert.Equal(7, ViewModel(phone).DaysWeatherList.Count);
+
+            var hour = today.Hours[15];
+            var hourRow = phone.Run("tap Hourly").Split('\n').Single(line => line.Trim().StartsWith("- 3 PM |"));
+            foreach (var text in new[] { hour.Temperature, hour.Conditions, hour.FeelslikeFormatted, hour.HumidityFormatted, hour.WindspeedFormatted })
+                Assert.Contains($"| {text} |", hourRow);
+        }
+
+        [Fact]
+        public void SearchListsMatchesAndPickingOneSavesItAndShowsItsWeather()
+        {
+            var phone = PhoneHost.Start();
+            Assert.Contains("Entry (Enter new Zipcode or City)", phone.Run("tap Weather"));
+            var screen = phone.Run("set Enter new Zipcode or City orl");
+            Assert.Contains("Orlando, FL | 32801, US\n", screen);
+            Assert.Contains("Orlando, FL | 32819, US\n", screen);
+
+            screen = phone.Run("tap 32819, US");
+            Assert.Contains("Orlando, FL 32819, US", screen);
+            Assert.Contains(ViewModel(phone).CurrentConditions.SunsetFormatted + "\n", screen);
+            Assert.Equal("Orlando, FL 32819, US", AddressesService.GetWeatherLocations().Single().Description);
+        }
+
+        static async Task Search(AddressesViewModel viewModel, string text)
+        {
+            viewModel.AddWeatherLocationText = text;
+            viewModel.AddWeatherLocation_Completed(null, EventArgs.Empty);
+            while (viewModel.MySqlStatementRunning)
+                await Task.Delay(20);
+        }
+
+        [Fact]
+        public async Task SearchWithNoMatchNoTextOrNoDatabaseLeavesThePageAsItWas()
+        {
+            var viewModel = new AddressesViewModel();
+            await Search(viewModel, "Anaheim");
+            var places = viewModel.Places;
+            await Search(viewModel, "Atlantis");
+            await Search(viewModel, "x' OR '1'='1");
+            await Search(viewModel, "   ");
+            Assert.Same(places, viewModel.Places);
+            Assert.Equal("Anaheim, CA", places.Single().MainText);
+
+            Environment.SetEnvironmentVariable("WEATHER_DB", "Server=127.0.0.1;Port=1;Database=weather;User ID=weather;Password=weather");
+            try
+            {
+                viewModel = new AddressesViewModel();
+                await Search(viewModel, "Anaheim");
+                Assert.Empty(viewModel.Places);
+                Assert.False(viewModel.AddressSearchIsExpanded);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("WEATHER_DB", null);
+            }
+        }
+
+        [Fact]
+        public void SavedLocationsShowTheirWeatherDeleteAndStayAfterARestart()
+        {
+            AddressesService.SaveWeatherLocation(Chicago);
+            AddressesService.SaveWeatherLocation(Anchorage);
+            var phone = PhoneHost.Start();
+            phone.Run("tap Weather");
+            Assert.Contains("Saved Locations", phone.Run("tap Anchorage, AK 99501, US"));
+            phone.Run("tap Chicago, IL 60601, US");
+            Assert.Equal("Chicago, IL 60601, US", ViewModel(phone).CurrentWeatherLocationInfo.WeatherLocation.Description);
+            Assert.Equal(41.8858, ViewModel(phone).CurrentWeatherLocationInfo.WeatherLocation.Latitude);
+
+            phone.Run("tap Chicago, IL 60601, US");
+            phone.Run("tap trash_can.png");
+            Assert.Equal("Chicago, IL 60601, US", ViewModel(phone).SavedWeatherLocations.Single().WeatherLocation.Description);
+
+            phone = PhoneHost.Start();
+            phone.Run("tap Weather");
+            var screen = phone.Run("tap Chicago, IL 60601, US");
+            Assert.Contains("Saved Locations", screen);
+            Assert.DoesNotContain("Anchorage", screen);
+        }
+
+        [Fact]
+        public void UnitPickerReloadsConvertedNumbersAndUnitImages()
+        {
+            AddressesService.SaveWeatherLocation(Chicago);
+            var phone = PhoneHost.Start();
+            phone.Run("tap Weather");
+            var fahrenheit = ViewModel(phone).DaysWeatherList;
+            var picker = phone.CurrentPage.FindByName<Picker>("UnitGroupPicker");
+            // The phone opens the picker's list on focus; the user picks C.
+            picker.FocusChangeRequested += (sender, e) => picker.SelectedItem = "C";
+
+            // A tap on the unit icon (the phone's tap finds the header image of the same name first).
+            Device.BeginInvokeOnMainThread(((IButtonController)phone.CurrentPage.Descendants().OfType<ImageButton>().Single()).SendClicked);
+            var screen = phone.Run("show");
+            Assert.Contains("celsius_w.png", screen);
+            Assert.DoesNotContain("fahrenheit", screen);
+            var celsius = ViewModel(phone).DaysWeatherList;
+            Assert.Equal("celsius.png", ((FileImageSource)celsius[0].FahrenheitOrCelsiusImageSource).File);
+            Assert.EndsWith(" km/h", celsius[0].Hours[0].WindspeedFormatted);
+            for (var day = 0; day < 7; day++)
+                Assert.Equal((fahrenheit[day].Tempmax - 32) * 5 / 9, celsius[day].Tempmax, 0.1);
+            Assert.Equal("C", new AddressesViewModel().WeatherLocatioUnitGroup);
+        }
+
+        [Fact]
+        public void BackReturnsToTheMainPageAlsoWhenOpenedFromANotification()
+        {
+            AddressesService.SaveWeatherLocation(Chicago);
+            var phone = PhoneHost.Start();
+            phone.Run("tap Weather");
+            phone.Run("tap back_arrow.png");
+            Assert.IsType<MainPageFlyout>(Application.Current.MainPage.Navigation.NavigationStack.Single());
+
+            phone = PhoneHost.Start("Weather");
+            Assert.IsType<MainPageFlyout>(Application.Current.MainPage.Navigation.NavigationStack[0]);
+            phone.Run("back");
+            Assert.IsType<MainPageFlyout>(Application.Current.MainPage.Navigation.NavigationStack.Single());
+        }
+
+        [Fact]
+        public async Task WeatherServiceComputesTheAnswerFromTheRequest()
+        {
+            using var client = new HttpClient { BaseAddress = new Uri(weatherServer.Address) };
+            async Task<JToken> Day(string place, string date, string unitGroup) =>
+                JObject.Parse(await client.GetStringAsync($"timeline/{place}/{date}/{date}?unitGroup={unitGroup}"))["days"][0];
+
+            var orlandoJune = await Day("28.5421,-81.379", "2026-06-21", "us");
+            Assert.StartsWith("05:2", (string)orlandoJune["sunrise"]);
+            Assert.StartsWith("19:2", (string)orlandoJune["sunset"]);
+            var anchorageDecember = await Day("61.2164,-149.8762", "2026-12-21", "metric");
+            Assert.StartsWith("09:1", (string)anchorageDecember["sunrise"]);
+            Assert.StartsWith("14:4", (string)anchorageDecember["sunset"]);
+            Assert.True((double)anchorageDecember["tempmax"] < 5 && (double)orlandoJune["tempmax"] > 75);
+            var orlandoJuneMetric = await Day("28.5421,-81.379", "2026-06-21", "metric");
+            Assert.Equal(((double)orlandoJune["tempmax"] - 32) * 5 / 9, (double)orlandoJuneMetric["tempmax"], 0.1);
+            Assert.Equal(24, orlandoJune["hours"].Count());
+
+            Assert.Equal(HttpStatusCode.BadRequest, (await client.GetAsync("timeline/north/2026-06-21/2026-06-21")).StatusCode);
+        }
+    }
+}
