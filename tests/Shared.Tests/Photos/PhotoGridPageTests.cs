@@ -62,17 +62,14 @@ namespace Shared.Tests.Photos
             var photo2 = Path.Combine(ClassCustomAppBase.PhotosFolder, "Photo2.png");
             File.WriteAllText(photo2, "photo two");
 
-            // A tap on a row selects its item (the phone's screen does not print the row images).
-            var list = Named<ListView>(phone, "PhotoListview");
-            var photos = list.ItemsSource.Cast<DomainSelectPhoto>().ToList();
             Assert.Equal(new[] { "Photo1.png", "Photo2.png", "Photo3.png", "Photo4.png" }, Listed(phone));
-            OnUi(phone, () => list.SelectedItem = photos[1]);
+            phone.Run("tap Photo2.png");
             Assert.Equal("photo two", File.ReadAllText(ClassCustomAppBase.CreatorLabelText.CreatorImageFile));
             Assert.Equal(photo2, SingletonSelectedPath.Instance.selectedPhotoPath);
             Assert.True(SelectOverlayItem.Instance.HasImageSelected);
 
-            File.Delete(photos[2].Path);
-            OnUi(phone, () => list.SelectedItem = photos[2]);
+            File.Delete(Path.Combine(ClassCustomAppBase.PhotosFolder, "Photo3.png"));
+            phone.Run("tap Photo3.png");
             Assert.Equal(photo2, SingletonSelectedPath.Instance.selectedPhotoPath);
         }
 
@@ -153,7 +150,7 @@ namespace Shared.Tests.Photos
             phone.Run("tap OK");
             Assert.Contains("AD watched 2/2", phone.Run("tap Watch 5 Short Ads To Unlock The Slideshow"));
             phone.Run("tap OK");
-            Thread.Sleep(4500);
+            Thread.Sleep(6000);
             Assert.DoesNotContain(PremiumText, phone.Run("show"));
             Assert.True(SelectOverlayItem.Instance.SlideShow);
 

@@ -129,13 +129,9 @@ namespace Shared.Tests.WeatherPage
             var phone = PhoneHost.Start();
             phone.Run("tap Weather");
             var fahrenheit = ViewModel(phone).DaysWeatherList;
-            var picker = phone.CurrentPage.FindByName<Picker>("UnitGroupPicker");
-            // The phone opens the picker's list on focus; the user picks C.
-            picker.FocusChangeRequested += (sender, e) => picker.SelectedItem = "C";
-
-            // A tap on the unit icon (the phone's tap finds the header image of the same name first).
-            Device.BeginInvokeOnMainThread(((IButtonController)phone.CurrentPage.Descendants().OfType<ImageButton>().Single()).SendClicked);
-            var screen = phone.Run("show");
+            // The unit icon opens the unit picker's list; the user picks C.
+            Assert.Contains("OPEN Picker UnitGroupPicker", phone.Run("tap fahrenheit_w.png"));
+            var screen = phone.Run("tap C");
             Assert.Contains("celsius_w.png", screen);
             Assert.DoesNotContain("fahrenheit", screen);
             var celsius = ViewModel(phone).DaysWeatherList;
