@@ -258,11 +258,6 @@ public sealed class PhoneHost
                             list.NotifyRowTapped(g, index, cell);
                 return true;
             }
-            if (e.Parent is SelectableItemsView selectable && selectable.SelectionMode != SelectionMode.None)
-            {
-                selectable.SelectedItem = e.BindingContext;
-                return true;
-            }
         }
         return false;
     }
@@ -392,14 +387,11 @@ public sealed class PhoneHost
     {
         var built = itemViews.GetOrCreateValue(items);
         var source = items.ItemsSource?.Cast<object>() ?? new object[0];
-        if (items is GroupableItemsView g && g.IsGrouped)
-            source = source.SelectMany(group => ((System.Collections.IEnumerable)group).Cast<object>());
         foreach (var item in source)
         {
             if (!built.TryGetValue(item, out var view))
             {
-                var template = items.ItemTemplate is DataTemplateSelector selector ? selector.SelectTemplate(item, items) : items.ItemTemplate;
-                view = built[item] = template?.CreateContent() as View ?? new Label { Text = item?.ToString() };
+                view = built[item] = (View)items.ItemTemplate.CreateContent();
                 view.BindingContext = item;
                 view.Parent = items;
             }

@@ -14,8 +14,6 @@ namespace Xamarin.Essentials
 {
     public static class MainThread
     {
-        public static bool IsMainThread => !Device.IsInvokeRequired;
-
         public static void BeginInvokeOnMainThread(Action action) => Device.BeginInvokeOnMainThread(action);
     }
 
@@ -75,49 +73,21 @@ namespace Xamarin.Essentials
             }
         }
 
-        public static bool ContainsKey(string key)
-        {
-            lock (gate)
-                return Load().ContainsKey(key);
-        }
-
-        public static void Remove(string key)
-        {
-            lock (gate)
-            {
-                var values = Load();
-                values.Remove(key);
-                Store(values);
-            }
-        }
-
-        public static void Clear()
-        {
-            lock (gate)
-                Store(new Dictionary<string, string>());
-        }
-
         public static string Get(string key, string defaultValue) => Read(key, defaultValue, t => t);
         public static bool Get(string key, bool defaultValue) => Read(key, defaultValue, bool.Parse);
         public static int Get(string key, int defaultValue) => Read(key, defaultValue, t => int.Parse(t, CultureInfo.InvariantCulture));
         public static long Get(string key, long defaultValue) => Read(key, defaultValue, t => long.Parse(t, CultureInfo.InvariantCulture));
-        public static double Get(string key, double defaultValue) => Read(key, defaultValue, t => double.Parse(t, CultureInfo.InvariantCulture));
         public static DateTime Get(string key, DateTime defaultValue) => Read(key, defaultValue, t => DateTime.FromBinary(long.Parse(t, CultureInfo.InvariantCulture)));
 
         public static void Set(string key, string value) => Write(key, value ?? "");
         public static void Set(string key, bool value) => Write(key, value.ToString());
         public static void Set(string key, int value) => Write(key, value.ToString(CultureInfo.InvariantCulture));
         public static void Set(string key, long value) => Write(key, value.ToString(CultureInfo.InvariantCulture));
-        public static void Set(string key, double value) => Write(key, value.ToString("R", CultureInfo.InvariantCulture));
         public static void Set(string key, DateTime value) => Write(key, value.ToBinary().ToString(CultureInfo.InvariantCulture));
     }
 
     public class ShareTextRequest
     {
-        public ShareTextRequest()
-        {
-        }
-
         public ShareTextRequest(string text, string title = null)
         {
             Text = text;
@@ -125,16 +95,14 @@ namespace Xamarin.Essentials
         }
 
         public string Title { get; set; }
-        public string Subject { get; set; }
         public string Text { get; set; }
-        public string Uri { get; set; }
     }
 
     public static class Share
     {
         public static Task RequestAsync(ShareTextRequest request)
         {
-            Console.WriteLine($"[phone] share sheet: {request.Title} | {request.Subject} | {request.Text} {request.Uri}".TrimEnd());
+            Console.WriteLine($"[phone] share sheet: {request.Title} | {request.Text}");
             return Task.CompletedTask;
         }
     }
@@ -142,7 +110,6 @@ namespace Xamarin.Essentials
     public class EmailMessage
     {
         public string Subject { get; set; }
-        public string Body { get; set; }
         public List<string> To { get; set; } = new List<string>();
     }
 

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Threading.Tasks;
 using Shared.Enums;
 using Shared.Interfaces;
@@ -18,8 +17,6 @@ namespace Shared
         /// </summary>
         public async Task<bool> ShowRewardedAdTask(string reward)
         {
-            Microsoft.AppCenter.Analytics.Analytics.TrackEvent("RewardedAd", new Dictionary<string, string> { { "reward", reward } });
-
             var rewardedAd = DependencyService.Get<IRewardedAd>();
             if (rewardedAd == null)
                 return false;

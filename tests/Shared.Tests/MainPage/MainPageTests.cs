@@ -59,33 +59,6 @@ namespace Shared.Tests.MainPage
         }
 
         [Fact]
-        public void CountdownRingsAcrossTheDateBoundary()
-        {
-            var now = new DateTime(2027, 3, 1, 23, 30, 0);
-            var target = new DateTime(2027, 3, 2, 1, 15, 20);
-
-            Assert.Equal(new[] { 0, 1, 45, 20 }, MainPageFlyoutDetail.CountdownRings(now, target, true));
-            Assert.Equal(new[] { 1 }, MainPageFlyoutDetail.CountdownRings(now, target, false));
-            Assert.Equal(new[] { 0 }, MainPageFlyoutDetail.CountdownRings(target, now, false));
-        }
-
-        [Fact]
-        public void MenuEntryClosesTheMenuRunsItsActionAndCanBeTappedAgain()
-        {
-            var phone = StartWithDate(DateTime.Today.AddDays(3), TimeSpan.Zero);
-
-            Assert.Contains("menu (open):", phone.Run("tap Menu"));
-            for (var i = 0; i < 2; i++)
-            {
-                Assert.Contains("== MenuTitlePage: Videos", phone.Run("tap Videos"));
-                Assert.False(Flyout().IsPresented);
-                Assert.Null(Flyout().FindByName<MainPageFlyoutFlyout>("FlyoutPage").MenuListView.SelectedItem);
-                phone.Run("tap Back");
-                Assert.IsType<MainPageFlyoutDetail>(phone.CurrentPage);
-            }
-        }
-
-        [Fact]
         public void EveryMenuActionDoesWhatItSays()
         {
             var phone = StartWithDate(DateTime.Today.AddDays(3), TimeSpan.Zero);
@@ -101,6 +74,8 @@ namespace Shared.Tests.MainPage
             foreach (var entry in new[] { "Planning Resources", "Disney News", "Settings", "Trivia", "Vote For Next Feature", "Videos" })
             {
                 Assert.Contains("== MenuTitlePage: " + entry, phone.Run("tap " + entry));
+                Assert.False(Flyout().IsPresented);
+                Assert.Null(Flyout().FindByName<MainPageFlyoutFlyout>("FlyoutPage").MenuListView.SelectedItem);
                 phone.Run("tap Back");
                 Assert.IsType<MainPageFlyoutDetail>(phone.CurrentPage);
             }

@@ -55,7 +55,7 @@ namespace Shared.Pages.MainPage
         /// The ring values from now until the target, never below zero: one ring is the calendar
         /// days left; four rings split the time left into days, hours, minutes and seconds.
         /// </summary>
-        public static int[] CountdownRings(DateTime now, DateTime target, bool fourRings)
+        static int[] CountdownRings(DateTime now, DateTime target, bool fourRings)
         {
             if (target <= now)
             {
