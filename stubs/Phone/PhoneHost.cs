@@ -285,7 +285,7 @@ public sealed class PhoneHost
             ((ActionSheetArguments)alert).SetResult(button ?? ((ActionSheetArguments)alert).Cancel);
     }
 
-    // set NAME VALUE: the control whose placeholder, title or x:Name is the longest match.
+    // set NAME VALUE: the control whose placeholder, title, x:Name or AutomationId is the longest match.
     void Set(string rest)
     {
         var (element, name) = OnScreen().Concat(openPicker == null ? new Element[0] : new[] { openPicker })
@@ -304,6 +304,12 @@ public sealed class PhoneHost
         {
             case Switch s:
                 s.IsToggled = on;
+                break;
+            case CheckBox c:
+                c.IsChecked = on;
+                break;
+            case Stepper st when double.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out var number):
+                st.Value = number;
                 break;
             case Picker p when p.Items.ToList().FindIndex(i => Same(i, value)) is var index && index >= 0:
                 Focus(view, () => p.SelectedIndex = index);
@@ -337,7 +343,7 @@ public sealed class PhoneHost
             openPicker = null;
     }
 
-    static IEnumerable<string> NamesOf(Element e) => e is InputView || e is Switch || e is Picker || e is DatePicker || e is TimePicker
+    static IEnumerable<string> NamesOf(Element e) => e is InputView || e is Switch || e is CheckBox || e is Stepper || e is Picker || e is DatePicker || e is TimePicker
         ? new[] { (e as InputView)?.Placeholder, (e as Picker)?.Title, e.StyleId, e.AutomationId }.Where(n => !string.IsNullOrWhiteSpace(n)).Select(n => n.Trim())
         : new string[0];
 
@@ -489,6 +495,8 @@ public sealed class PhoneHost
             TextCell c => c.Text + (string.IsNullOrEmpty(c.Detail) ? "" : " - " + c.Detail),
             InputView input => e.GetType().Name + " (" + (input.Placeholder ?? name) + "): " + input.Text,
             Switch s => "Switch " + name + ": " + (s.IsToggled ? "on" : "off"),
+            CheckBox c => "CheckBox " + name + ": " + (c.IsChecked ? "on" : "off"),
+            Stepper st => "Stepper " + name + ": " + st.Value.ToString(CultureInfo.InvariantCulture),
             Picker p => "Picker " + (p.Title ?? name) + ": " + (p.SelectedIndex >= 0 ? p.Items[p.SelectedIndex] : "-") + " {" + string.Join(" | ", p.Items) + "}",
             DatePicker d => "DatePicker " + name + ": " + d.Date.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture),
             TimePicker t => "TimePicker " + name + ": " + t.Time.ToString(@"hh\:mm", CultureInfo.InvariantCulture),
