@@ -45,39 +45,33 @@ namespace Shared.Tests.PackingList
             Assert.Contains("Day Bag |", lines);
         }
 
-        [Theory]
-        [InlineData(5, 0, new[] { "A | D", "B | E", "C |" })]
-        [InlineData(3, 3, new[] { "A | C", "B | " + Blank, Blank + " | " + Blank })]
-        [InlineData(2, 3, new[] { "A | B", Blank + " | " + Blank, Blank + " |" })]
-        public void Items_SplitInTwoColumns_OddOneLeft_BlankCheckboxesFillTheRightColumnFirst(int itemCount, int blankCheckboxes, string[] expectedRows)
+        [Fact]
+        public void PrintCurrentListToPdf_FollowsTheGroupsPagesAndBlankLinesSetOnThePage()
         {
-            var pages = Lines(Print(new[] { Group("G", itemCount) }, blankCheckboxes: blankCheckboxes));
+            TestData.FreshPhoneDataFolder();
+            var phone = PhoneHost.Start(notification: null);
+            phone.Run("tap Packing List");
+            phone.Run("set Documents off");
+            phone.Run("set EachListOnItsOwnPage on");
+            phone.Run("set BlankCheckboxLines 3");
+            phone.Run("tap List Options");
 
-            Assert.Equal(new[] { "G |" }.Concat(expectedRows), pages.Single().Skip(1));
+            var pages = Lines(File.ReadAllBytes(Regex.Match(phone.Run("tap Print Current List To PDF"), @"saved PDF: (\S+)").Groups[1].Value));
+            Assert.Equal(new[] { "Clothes |", "Toiletries |", "Electronics |", "Day Bag |" }, pages.Select(page => page[1]));
+            Assert.All(pages, page => Assert.Equal(3, page.Sum(line => line.Split(Blank).Length - 1)));
+            Assert.Equal(new[] { "Underwear | " + Blank, Blank + " | " + Blank }, pages[0].TakeLast(2)); // odd item left, blanks fill the right column first
+            Assert.Equal(new[] { Blank + " | " + Blank, Blank + " |" }, pages[3].TakeLast(2));
         }
 
         [Theory]
-        [InlineData(2, false, 1)]
-        [InlineData(56, false, 2)] // the first group ends below 65 % of the page, though the second would fit
-        [InlineData(2, true, 2)]
-        public void Group_StartsOnANewPage_BelowTwoThirdsOrWhenEachListIsOnItsOwnPage(int firstGroupItems, bool separatePages, int expectedPageOfSecond)
+        [InlineData(2, 1)]
+        [InlineData(56, 2)] // the first group ends below 65 % of the page, though the second would fit
+        public void Group_StartsOnANewPage_BelowTwoThirdsOfThePage(int firstGroupItems, int expectedPageOfSecond)
         {
-            var pages = Lines(Print(new[] { Group("First", firstGroupItems), Group("Second", 1) }, separatePages: separatePages));
+            var pages = Lines(Print(new[] { Group("First", firstGroupItems), Group("Second", 1) }));
 
             Assert.Equal(expectedPageOfSecond, pages.Count);
             Assert.Contains("Second |", pages[expectedPageOfSecond - 1]);
-        }
-
-        [Fact]
-        public void UnselectedGroups_AreLeftOut()
-        {
-            var groups = new[] { Group("First", 1), Group("Second", 1), Group("Third", 1) };
-
-            var lines = Lines(Print(groups, selected: new[] { "First", "Third" })).Single();
-
-            Assert.Contains("First |", lines);
-            Assert.Contains("Third |", lines);
-            Assert.DoesNotContain("Second |", lines);
         }
 
         [Theory]
@@ -106,16 +100,16 @@ namespace Shared.Tests.PackingList
         /// <summary>
         /// Prints the groups through PdfService on a started phone; returns the PDF.
         /// </summary>
-        static byte[] Print(PackingItemGroup[] groups, string[] selected = null, bool separatePages = false, int blankCheckboxes = 0, AppNameEnum app = AppNameEnum.CountItDown)
+        static byte[] Print(PackingItemGroup[] groups, bool separatePages = false, AppNameEnum app = AppNameEnum.CountItDown)
         {
             TestData.FreshPhoneDataFolder();
             PhoneHost.Start(notification: null);
             var save = new SavedPdf();
             DependencyService.RegisterSingleton<ISave>(save);
             AppSettings.CurrentAppNameEnum = app;
-            PdfSettings.SelectedLists = (selected ?? groups.Select(group => group.GroupName)).ToList();
+            PdfSettings.SelectedLists = groups.Select(group => group.GroupName).ToList();
             PdfSettings.PlaceEachListOnSeparatePages = separatePages;
-            PdfSettings.BlankCheckboxesCount = blankCheckboxes;
+            PdfSettings.BlankCheckboxesCount = 0;
 
             PdfService.GeneratePdf(new System.Collections.ObjectModel.ObservableCollection<PackingItemGroup>(groups));
 

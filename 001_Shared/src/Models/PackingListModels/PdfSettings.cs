@@ -3,9 +3,9 @@ using System.Collections.Generic;
 namespace Shared.Models.PackingListModels
 {
     /// <summary>
-    /// What the packing list PDF holds: the groups to print (the packing list page selects all of
-    /// its groups), whether each group starts a new page, and how many blank checkbox lines follow
-    /// each group.
+    /// What the packing list PDF holds, as the user sets it on the packing list page: the groups to
+    /// print, whether each group starts a new page, and how many blank checkbox lines follow each
+    /// group.
     /// </summary>
     public static class PdfSettings
     {

@@ -24,14 +24,13 @@ namespace Shared.Pages
         private readonly ObservableCollection<PackingItemGroup> packingListGroups = LoadPredefinedPackingList();
 
         /// <summary>
-        /// Shows the predefined packing list by group; every group of it is selected for the PDF.
+        /// Shows the predefined packing list by group; every group starts checked for the PDF.
         /// </summary>
         public PackingListPage()
         {
             InitializeComponent();
 
             PackingListView.ItemsSource = packingListGroups;
-            PdfSettings.SelectedLists = packingListGroups.Select(group => group.GroupName).ToList();
         }
 
         private async void myBackButton_Clicked(object sender, EventArgs e)
@@ -47,6 +46,9 @@ namespace Shared.Pages
             switch (ListOptions.FirstOrDefault(option => Description(option) == choice))
             {
                 case ListOptionsEnum.PrintCurrentListToPdf:
+                    PdfSettings.SelectedLists = packingListGroups.Where(group => group.IsSelected).Select(group => group.GroupName).ToList();
+                    PdfSettings.PlaceEachListOnSeparatePages = EachListOnItsOwnPage.IsToggled;
+                    PdfSettings.BlankCheckboxesCount = (int)BlankCheckboxLines.Value;
                     PdfService.GeneratePdf(packingListGroups);
                     break;
             }
