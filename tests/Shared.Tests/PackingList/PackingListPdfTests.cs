@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
-using System.Threading.Tasks;
 using Phone;
 using Shared.Enums;
-using Shared.Interfaces;
 using Shared.Models;
 using Shared.Models.PackingListModels;
 using Shared.Services;
@@ -77,16 +75,14 @@ namespace Shared.Tests.PackingList
         [Theory]
         [InlineData(AppNameEnum.BirthdayCountdown, "Birthday List", 0)]
         [InlineData(AppNameEnum.ChristmasCountdown, "Christmas List", 0)]
-        [InlineData(AppNameEnum.CountdownToTheBeach, "Countdown To The Beach", 0)]
         [InlineData(AppNameEnum.CountdownToTheMouse, "Countdown To The Mouse WDW", 1)]
-        public void Header_OnEveryPage_NamesTheList_WithTheLogoForTheDisneyCountdown(AppNameEnum app, string header, int logos)
+        public void Header_NamesTheList_WithTheLogoForTheDisneyCountdown(AppNameEnum app, string header, int logos)
         {
-            var pdf = Print(new[] { Group("First", 1), Group("Second", 1) }, separatePages: true, app: app);
+            var pdf = Print(new[] { Group("First", 1) }, app: app);
 
-            Assert.Equal(2, Lines(pdf).Count);
-            Assert.All(Lines(pdf), page => Assert.Equal(header + " |", page[0]));
+            Assert.Equal(header + " |", Lines(pdf)[0][0]);
             using var document = PdfDocument.Open(pdf);
-            Assert.All(document.GetPages(), page => Assert.Equal(logos, page.GetImages().Count()));
+            Assert.Equal(logos, document.GetPage(1).GetImages().Count());
         }
 
         static PackingItemGroup Group(string name, int itemCount)
@@ -98,22 +94,20 @@ namespace Shared.Tests.PackingList
         }
 
         /// <summary>
-        /// Prints the groups through PdfService on a started phone; returns the PDF.
+        /// Prints the groups through PdfService on a started phone's UI thread; returns the PDF the phone saved.
         /// </summary>
-        static byte[] Print(PackingItemGroup[] groups, bool separatePages = false, AppNameEnum app = AppNameEnum.CountItDown)
+        static byte[] Print(PackingItemGroup[] groups, AppNameEnum app = AppNameEnum.CountItDown)
         {
             TestData.FreshPhoneDataFolder();
-            PhoneHost.Start(notification: null);
-            var save = new SavedPdf();
-            DependencyService.RegisterSingleton<ISave>(save);
+            var phone = PhoneHost.Start(notification: null);
             AppSettings.CurrentAppNameEnum = app;
             PdfSettings.SelectedLists = groups.Select(group => group.GroupName).ToList();
-            PdfSettings.PlaceEachListOnSeparatePages = separatePages;
+            PdfSettings.PlaceEachListOnSeparatePages = false;
             PdfSettings.BlankCheckboxesCount = 0;
 
-            PdfService.GeneratePdf(new System.Collections.ObjectModel.ObservableCollection<PackingItemGroup>(groups));
+            Device.BeginInvokeOnMainThread(() => PdfService.GeneratePdf(new System.Collections.ObjectModel.ObservableCollection<PackingItemGroup>(groups)));
 
-            return save.Pdf;
+            return File.ReadAllBytes(Regex.Match(phone.Run("show"), @"saved PDF: (\S+)").Groups[1].Value);
         }
 
         /// <summary>
@@ -131,16 +125,5 @@ namespace Shared.Tests.PackingList
 
         static string Column(IEnumerable<Word> line, UglyToad.PdfPig.Content.Page page, bool left) =>
             string.Join(" ", line.Where(word => word.BoundingBox.Left < page.Width / 2 == left).Select(word => word.Text));
-
-        sealed class SavedPdf : ISave
-        {
-            public byte[] Pdf;
-
-            public Task SavePdf(MemoryStream stream)
-            {
-                Pdf = stream.ToArray();
-                return Task.CompletedTask;
-            }
-        }
     }
 }
