@@ -10,25 +10,18 @@ namespace Plugin.InAppBilling
 {
     public enum ItemType
     {
-        InAppPurchase,
-        Subscription
+        InAppPurchase
     }
 
     public enum PurchaseState
     {
-        Unknown,
-        Purchased,
-        Canceled,
-        Pending
+        Purchased
     }
 
     public enum PurchaseError
     {
-        GeneralError,
-        BillingUnavailable,
         UserCancelled,
-        AlreadyOwned,
-        ItemUnavailable
+        AlreadyOwned
     }
 
     public class InAppBillingPurchaseException : Exception
@@ -51,7 +44,6 @@ namespace Plugin.InAppBilling
 
     public class InAppBillingProduct
     {
-        public string ProductId { get; set; }
         public string LocalizedPrice { get; set; }
     }
 
@@ -89,14 +81,10 @@ namespace Plugin.InAppBilling
 
         public Task<bool> FinalizePurchaseAsync(params string[] purchaseTokens) => Task.FromResult(true);
 
-        /// <summary>The price tier is the last three digits of the product id, e.g. 299 is $2.99.</summary>
+        /// <summary>The price tier is the last three digits of the product id, e.g. 299 is $2.99; an id
+        /// without them has no product.</summary>
         public Task<IEnumerable<InAppBillingProduct>> GetProductInfoAsync(ItemType itemType, params string[] productIds) =>
-            Task.FromResult(productIds.Select(id => new InAppBillingProduct
-            {
-                ProductId = id,
-                LocalizedPrice = id != null && id.Length > 3 && id.Substring(id.Length - 3).All(char.IsDigit)
-                    ? "$" + id[id.Length - 3] + "." + id.Substring(id.Length - 2)
-                    : "$0.99"
-            }));
+            Task.FromResult(productIds.Where(id => id != null && id.Length > 3 && id.Substring(id.Length - 3).All(char.IsDigit))
+                .Select(id => new InAppBillingProduct { LocalizedPrice = "$" + id[id.Length - 3] + "." + id.Substring(id.Length - 2) }));
     }
 }

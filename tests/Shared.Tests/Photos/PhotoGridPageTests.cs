@@ -139,7 +139,8 @@ namespace Shared.Tests.Photos
         public void PremiumOverlayButtonsAndBack()
         {
             var phone = OpenSelectPhotos();
-            Assert.Contains("[Purchase Premium $2.99]", phone.Run("set switchSlideshow on"));
+            AppSettings.CurrentAppPriceEnum = FirebaseModels.AppPriceEnum.productId499;
+            Assert.Contains("[Purchase Premium $4.99]", phone.Run("set switchSlideshow on"));
             phone.Run("tap Purchase Premium");
             Assert.IsType<InAppIncludedWithPremium>(phone.CurrentPage);
             phone.Run("back");

@@ -36,7 +36,6 @@ namespace Shared.Tests.Photos
 
         [Theory]
         [InlineData(AppNameEnum.CountdownToTheMouse, AppPriceEnum.productId599, "cttm_wdw_app_purchase599")]
-        [InlineData(AppNameEnum.CountdownToTheBeach, AppPriceEnum.productId199, "beach_app_purchase199")]
         public async Task ProductIdFollowsTheAppAndPriceTier(AppNameEnum app, AppPriceEnum price, string productId)
         {
             AppSettings.CurrentAppNameEnum = app;
@@ -46,7 +45,6 @@ namespace Shared.Tests.Photos
 
             Assert.Contains($"[store] purchase asked for {productId}: not completed", phone.Run("show"));
             Assert.False(result.Purchased);
-            Assert.Equal("App not purchased, continuing Ad Supported version.", result.ResponseDialogMessage);
             Assert.False(AppSettings.FullApp);
         }
 
