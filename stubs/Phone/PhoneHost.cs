@@ -206,9 +206,15 @@ public sealed class PhoneHost
                 Answer(button);
             return;
         }
+        // TEXT#N passes over the first N-1 things on the screen that show TEXT.
+        var hash = text.LastIndexOf('#');
+        if (hash <= 0 || !int.TryParse(text.Substring(hash + 1), out var number))
+            number = 1;
+        else
+            text = text.Substring(0, hash);
         var found = false;
         foreach (var exact in new[] { true, false })
-            foreach (var element in OnScreen())
+            foreach (var element in OnScreen().Distinct().Where(e => (e as Label)?.FormattedText?.Spans.Any(s => Matches(s.Text, text, exact)) == true || Matches(TextOf(e), text, exact)).Skip(number - 1))
             {
                 var span = (element as Label)?.FormattedText?.Spans.FirstOrDefault(s => Matches(s.Text, text, exact));
                 if ((span != null || Matches(TextOf(element), text, exact)) && (found = true) && Activate(element, span, text))
@@ -225,6 +231,11 @@ public sealed class PhoneHost
     // A button clicks; else the nearest tap recogniser (span, view, ancestor), list row or item.
     bool Activate(Element element, Span span, string text)
     {
+        if (!Enabled(element))
+        {
+            Console.WriteLine("[phone] " + text + " is disabled");
+            return true;
+        }
         var spanTap = span?.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault();
         if (spanTap != null)
         {
@@ -233,10 +244,7 @@ public sealed class PhoneHost
         }
         if (element is IButtonController button)
         {
-            if (((VisualElement)element).IsEnabled)
-                button.SendClicked();
-            else
-                Console.WriteLine("[phone] " + text + " is disabled");
+            button.SendClicked();
             return true;
         }
         for (var e = element; e != null && !(e is Page); e = e.Parent)
@@ -267,6 +275,9 @@ public sealed class PhoneHost
         return false;
     }
 
+    // A control takes input only while it and every layout around it are enabled, as on a phone.
+    static bool Enabled(Element e) => e == null || (!(e is VisualElement v) || v.IsEnabled) && Enabled(e.Parent);
+
     static void SendTapped(TapGestureRecognizer tap, View view) =>
         typeof(TapGestureRecognizer).GetMethod("SendTapped", Any).Invoke(tap, new object[] { view });
 
@@ -295,6 +306,11 @@ public sealed class PhoneHost
         if (element == null)
         {
             Console.WriteLine("[phone] nothing to set: " + rest);
+            return;
+        }
+        if (!Enabled(element))
+        {
+            Console.WriteLine("[phone] " + name + " is disabled");
             return;
         }
         var value = rest.Substring(Math.Min(rest.Length, name.Length)).Trim();
@@ -460,7 +476,7 @@ public sealed class PhoneHost
         if (e == null || e is VisualElement visual && !visual.IsVisible)
             return lines;
         if (Describe(e) is string line)
-            lines.Add(line);
+            lines.Add(line + (Enabled(e) ? "" : " (disabled)"));
         if (e is ListView list)
             foreach (var (cell, header) in Cells(list))
             {
@@ -484,7 +500,7 @@ public sealed class PhoneHost
         return e switch
         {
             Label _ => string.IsNullOrWhiteSpace(TextOf(e)) ? null : TextOf(e).Replace("\n", " / "),
-            Button b => "[" + TextOf(b) + "]" + (b.IsEnabled ? "" : " (disabled)"),
+            Button b => "[" + TextOf(b) + "]",
             ImageButton _ or Image => TextOf(e) == null ? null : "[image " + TextOf(e) + "]",
             TextCell c => c.Text + (string.IsNullOrEmpty(c.Detail) ? "" : " - " + c.Detail),
             InputView input => e.GetType().Name + " (" + (input.Placeholder ?? name) + "): " + input.Text,

@@ -96,6 +96,8 @@ namespace Shared.Tests.Photos
         public async Task LongerIntervalNeedsPremiumAndFullScreenSlideshowShowsPhotosAtTheInterval()
         {
             var phone = OpenSelectPhotos();
+            SelectOverlayItem.Instance.SlideShow = true;
+            phone.Run("set switchSlideshow on");
             var screen = phone.Run("set slideshowIntervalPicker 10 sec");
             Assert.Contains("{8 sec | 10 sec | 15 sec | 20 sec | 25 sec | 30 sec | 60 sec | 120 sec | 300 sec}", screen);
             Assert.Contains(AppResources.AppMsgSlideshowSingleDelayAlert, screen);
@@ -197,7 +199,7 @@ namespace Shared.Tests.Photos
             phone.Run("back");
 
             phone.Run("set switchSlideshow on");
-            Assert.Contains("No previous purchase was found.", TapSpanAfter(phone, "Already purchased? Tap "));
+            Assert.Contains("No previous purchase was found.", phone.Run("tap here#2"));
             Assert.IsType<CheckForPreviousPurchasePage>(phone.CurrentPage);
         }
 
@@ -224,11 +226,5 @@ namespace Shared.Tests.Photos
         static System.Collections.Generic.IEnumerable<Element> Walk(Element e) =>
             new[] { e }.Concat(((IElementController)e).LogicalChildren.SelectMany(Walk));
 
-        // Taps the span after the one reading `before` (both overlay links read "here").
-        static string TapSpanAfter(PhoneHost phone, string before)
-        {
-            var label = Walk(phone.CurrentPage).OfType<Label>().First(l => l.FormattedText?.Spans[0].Text == before);
-            return OnUi(phone, () => ((TapGestureRecognizer)label.FormattedText.Spans[1].GestureRecognizers[0]).SendTapped(label));
-        }
     }
 }
