@@ -101,15 +101,16 @@ namespace Shared.Pages
         {
             Picker picker = (Picker)sender;
             // The switch reads slideshowIntervalPicker directly, so the local picker variable is
-            // unused; index 0 and any unmatched index keep the current interval.
+            // unused; index 0 and any unmatched index set the 8 second default.
             switch (slideshowIntervalPicker.SelectedIndex)
             {
                 //SlideShowNextItemTimeInterval is set to 8 at the beginning.
                 //Default is 8 sec
                 default:
-                // Index 0 sets nothing and is the fallback the premium branches reset to, so it is
-                // the only interval that needs no unlock.
+                // Index 0 sets the 8 second default and is the fallback the premium branches reset to,
+                // so it is the only interval that needs no unlock.
                 case 0:
+                    SingletonSlideshow.Instance.SlideShowNextItemTimeInterval = 8;
                     break;
                 case 1:
                     Console.WriteLine("Option 2 choosen");
@@ -123,7 +124,7 @@ namespace Shared.Pages
                         // 0, then the premium page opens.
                         await CustomDialog(AppResources.AppMsgSlideshowSingleDelayAlert);
                         // Resetting the index raises SelectedIndexChanged again; that nested call
-                        // lands in case 0 and returns without doing anything.
+                        // lands in case 0 and sets the 8 second default again.
                         slideshowIntervalPicker.SelectedIndex = 0;
                         await Navigation.PushModalAsync(new InAppIncludedWithPremium());
                     }

@@ -112,6 +112,8 @@ namespace Shared.Tests.Photos
             Assert.True(await new Services.PurchaseService().WasItemPurchased());
             phone.Run("set slideshowIntervalPicker 10 sec");
             Assert.Equal(10, SingletonSlideshow.Instance.SlideShowNextItemTimeInterval);
+            phone.Run("set slideshowIntervalPicker 8 sec");
+            Assert.Equal(8, SingletonSlideshow.Instance.SlideShowNextItemTimeInterval);
 
             // A one second interval keeps the wait short.
             SingletonSlideshow.Instance.SlideShowNextItemTimeInterval = 1;
