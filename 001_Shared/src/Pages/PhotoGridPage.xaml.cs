@@ -45,6 +45,9 @@ namespace Shared.Pages
             foreach (var seconds in SlideshowIntervals)
                 slideshowIntervalPicker.Items.Add($"{seconds} sec");
             slideshowIntervalPicker.SelectedIndex = Math.Max(0, Array.IndexOf(SlideshowIntervals, SingletonSlideshow.Instance.SlideShowNextItemTimeInterval));
+
+            // Two photos a row through the fuller row layout, in place of the XAML's one photo a row.
+            PhotoListview.ItemTemplate = new DataTemplate(new PhotoRowTemplate { root = this }.LoadDataTemplate);
         }
 
         private static readonly int[] SlideshowIntervals = { 8, 10, 15, 20, 25, 30, 60, 120, 300 };
@@ -57,9 +60,35 @@ namespace Shared.Pages
             LoadPhotos();
         }
 
-        private void LoadPhotos()
+        protected override void OnSizeAllocated(double width, double height)
         {
-            PhotoListview.ItemsSource = Directory.GetFiles(ClassCustomAppBase.PhotosFolder).OrderBy(f => f).Select(f => new DomainSelectPhoto { Path = f }).ToList();
+            base.OnSizeAllocated(width, height);
+
+            // Each photo is as high as its column of the list is wide.
+            LoadPhotos();
+        }
+
+        private async void LoadPhotos()
+        {
+            var slideshow = await ClassCustomAppBase.AppDatabase.GetSlideShowPictures();
+            var cells = Directory.GetFiles(ClassCustomAppBase.PhotosFolder).OrderBy(f => f).Select(f => new PhotoGridCell
+            {
+                ImageName = Path.GetFileName(f),
+                ImageSource = f,
+                Opacity = 1,
+                BorderColor = Color.LightGray,
+                SlideshowEnabled = SingletonSlideshow.Instance.SlideshowEnabled,
+                ShowChecked = slideshow.Any(p => p.Path == f),
+                CheckMarkSource = "checkmark.png",
+                // The photo gallery copies the phone's pictures under their own names.
+                IsUserDevicePhoto = File.Exists(Path.Combine(ClassCustomAppBase.PhonePicturesFolder, Path.GetFileName(f)))
+            }).ToList();
+
+            // An odd last photo leaves the second cell of its row empty; a tap there names no file
+            // and picks nothing.
+            if (cells.Count % 2 == 1)
+                cells.Add(new PhotoGridCell { ImageName = "" });
+            PhotoListview.ItemsSource = Enumerable.Range(0, cells.Count / 2).Select(i => new PhotoGridRow { ColumnOneImageCell = cells[2 * i], ColumnTwoImageCell = cells[2 * i + 1], ColumWidth = PhotoListview.Width / 2 }).ToList();
         }
 
         /// <summary>
@@ -95,6 +124,7 @@ namespace Shared.Pages
 
             if (switchSlideshow.IsToggled)
                 await ClassCustomAppBase.AppDatabase.CreateSlideShowPictureFirstTime();
+            LoadPhotos();
         }
 
         private async void OnPickerSelectedIndexChanged(object sender, EventArgs e)
@@ -302,7 +332,7 @@ namespace Shared.Pages
         }
 
         /// <summary>
-        /// Picks the photo named by the tapped cell, as a tap on a list row does.
+        /// Picks the photo named by the tapped cell; the list's rows pick nothing themselves.
         /// </summary>
         private void Photo_Tapped(object sender, EventArgs e)
         {

@@ -1,13 +1,10 @@
 using System;
 using System.IO;
-using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using IAP;
 using Phone;
 using Plugin.InAppBilling;
-using Shared.ImageUploader;
 using Shared.Models;
 using Shared.Pages;
 using Shared.Singleton;
@@ -43,34 +40,31 @@ namespace Shared.Tests.Photos
             return phone;
         }
 
-        // Runs an action on the phone's UI thread, as a touch the phone cannot name would.
-        static string OnUi(PhoneHost phone, Action action)
-        {
-            Device.BeginInvokeOnMainThread(action);
-            return phone.Run("show");
-        }
-
         static T Named<T>(PhoneHost phone, string name) => phone.CurrentPage.FindByName<T>(name);
 
-        static string[] Listed(PhoneHost phone) =>
-            Named<ListView>(phone, "PhotoListview").ItemsSource.Cast<DomainSelectPhoto>().Select(p => Path.GetFileName(p.Path)).ToArray();
-
         [Fact]
-        public void TappingAPhotoCopiesItForTheWidgetAndAMissingOneIsSkipped()
+        public void TappingAPhotoCopiesItForTheWidgetAndOnlyTheUsersOwnCanBeDeleted()
         {
             var phone = OpenSelectPhotos();
-            var photo2 = Path.Combine(ClassCustomAppBase.PhotosFolder, "Photo2.png");
-            File.WriteAllText(photo2, "photo two");
+            File.WriteAllText(Path.Combine(ClassCustomAppBase.PhonePicturesFolder, "Beach.png"), "beach");
+            phone.Run("set switchSlideshow on");
+            Assert.Contains("[phone] rewarded ad shown and watched", phone.Run("tap Watch A Short Ad To Upload A Photo"));
+            var screen = phone.Run("tap Beach.png");
+            Assert.Contains("- [image Beach.png] | [image delete] | [image Photo1.png]\n", screen);
+            Assert.Contains("- [image Photo2.png] | [image Photo3.png]\n", screen);
 
-            Assert.Equal(new[] { "Photo1.png", "Photo2.png", "Photo3.png", "Photo4.png" }, Listed(phone));
-            phone.Run("tap Photo2.png");
-            Assert.Equal("photo two", File.ReadAllText(ClassCustomAppBase.CreatorLabelText.CreatorImageFile));
-            Assert.Equal(photo2, SingletonSelectedPath.Instance.selectedPhotoPath);
+            var beach = Path.Combine(ClassCustomAppBase.PhotosFolder, "Beach.png");
+            phone.Run("tap Beach.png");
+            Assert.Equal("beach", File.ReadAllText(ClassCustomAppBase.CreatorLabelText.CreatorImageFile));
+            Assert.Equal(beach, SingletonSelectedPath.Instance.selectedPhotoPath);
             Assert.True(SelectOverlayItem.Instance.HasImageSelected);
 
             File.Delete(Path.Combine(ClassCustomAppBase.PhotosFolder, "Photo3.png"));
             phone.Run("tap Photo3.png");
-            Assert.Equal(photo2, SingletonSelectedPath.Instance.selectedPhotoPath);
+            Assert.Equal(beach, SingletonSelectedPath.Instance.selectedPhotoPath);
+
+            Assert.DoesNotContain("Beach.png", phone.Run("tap delete"));
+            Assert.False(File.Exists(beach));
         }
 
         [Fact]
@@ -89,6 +83,8 @@ namespace Shared.Tests.Photos
             Assert.DoesNotContain(PremiumText, screen);
             Assert.True(SingletonSlideshow.Instance.SlideshowEnabled);
             Assert.True(Named<Picker>(phone, "slideshowIntervalPicker").IsEnabled);
+            Assert.Contains("- [image Photo1.png] | [image checkmark.png] | [image Photo2.png] | [image checkmark.png]", screen);
+            Assert.DoesNotContain("Item tapped", phone.Run("tap checkmark.png"));
             Assert.Equal(4, (await ClassCustomAppBase.AppDatabase.GetSlideShowPictures()).Count);
         }
 
@@ -159,17 +155,8 @@ namespace Shared.Tests.Photos
             Assert.DoesNotContain(PremiumText, phone.Run("show"));
             Assert.True(SelectOverlayItem.Instance.SlideShow);
 
-            // An ad, then the phone's pictures to add one from.
-            SelectOverlayItem.Instance.SlideShow = false;
-            File.WriteAllText(Path.Combine(ClassCustomAppBase.PhonePicturesFolder, "Beach.png"), "beach");
-            phone.Run("set switchSlideshow on");
-            Assert.Contains("[phone] rewarded ad shown and watched", phone.Run("tap Watch A Short Ad To Upload A Photo"));
-            Assert.IsType<PhotoGalleryPage>(phone.CurrentPage);
-            phone.Run("tap Beach.png");
-            Assert.IsType<PhotoGridPage>(phone.CurrentPage);
-            Assert.Contains("Beach.png", Listed(phone));
-
             // An ad unlocks two photos, kept in the local database.
+            SelectOverlayItem.Instance.SlideShow = false;
             phone.Run("set switchSlideshow on");
             Assert.DoesNotContain(PremiumText, phone.Run("tap Watch A Short Ad To Unlock 2 Random Photos"));
             using (var db = new SQLiteConnection(AppDatabase.DatabasePath))
@@ -204,29 +191,5 @@ namespace Shared.Tests.Photos
             Assert.Contains("No previous purchase was found.", phone.Run("tap here#2"));
             Assert.IsType<CheckForPreviousPurchasePage>(phone.CurrentPage);
         }
-
-        [Fact]
-        public void RowTemplateCellsPickAndDeleteTheirPhotos()
-        {
-            var phone = OpenSelectPhotos();
-            const BindingFlags hidden = BindingFlags.Instance | BindingFlags.NonPublic;
-            var rowType = typeof(PhotoGridPage).GetNestedType("PhotoRowTemplate", hidden);
-            var row = Activator.CreateInstance(rowType, true);
-            rowType.GetField("root", hidden).SetValue(row, phone.CurrentPage);
-            var cell = (ViewCell)rowType.GetMethod("LoadDataTemplate", hidden).Invoke(row, null);
-            cell.BindingContext = new { ColumnOneImageCell = new { ImageName = "Photo1.png" }, ColumnTwoImageCell = new { ImageName = "Photo2.png", IsUserDevicePhoto = true } };
-            var photo = Walk(cell.View).OfType<Image>().First(i => i.GestureRecognizers.Count > 0);
-            var delete = Walk(cell.View).OfType<ImageButton>().Last();
-
-            OnUi(phone, () => ((TapGestureRecognizer)photo.GestureRecognizers[0]).SendTapped(photo));
-            Assert.Equal(Path.Combine(ClassCustomAppBase.PhotosFolder, "Photo1.png"), SingletonSelectedPath.Instance.selectedPhotoPath);
-            OnUi(phone, () => ((IButtonController)delete).SendClicked());
-            Assert.False(File.Exists(Path.Combine(ClassCustomAppBase.PhotosFolder, "Photo2.png")));
-            Assert.DoesNotContain("Photo2.png", Listed(phone));
-        }
-
-        static System.Collections.Generic.IEnumerable<Element> Walk(Element e) =>
-            new[] { e }.Concat(((IElementController)e).LogicalChildren.SelectMany(Walk));
-
     }
 }
