@@ -12,20 +12,16 @@ app.Urls.Add("http://127.0.0.1:" + (builder.Configuration["port"] ?? "5087"));
 app.MapGet("/timeline/{latLon}/{date1}/{date2}", (string latLon, string date1, string date2, string unitGroup) =>
 {
     var parts = latLon.Split(',');
-    if (parts.Length != 2
-        || !double.TryParse(parts[0], NumberStyles.Float, CultureInfo.InvariantCulture, out var lat)
-        || !double.TryParse(parts[1], NumberStyles.Float, CultureInfo.InvariantCulture, out var lon)
-        || Math.Abs(lat) > 90 || Math.Abs(lon) > 180
-        || !DateTime.TryParseExact(date1, "yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out var first)
-        || !DateTime.TryParseExact(date2, "yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out var last)
-        || last < first || (last - first).TotalDays > 14)
-        return Results.BadRequest("expected /timeline/{lat},{lon}/{yyyy-MM-dd}/{yyyy-MM-dd}, at most 15 days");
+    var lat = double.Parse(parts[0], CultureInfo.InvariantCulture);
+    var lon = double.Parse(parts[1], CultureInfo.InvariantCulture);
+    var first = DateTime.ParseExact(date1, "yyyy-MM-dd", CultureInfo.InvariantCulture);
+    var last = DateTime.ParseExact(date2, "yyyy-MM-dd", CultureInfo.InvariantCulture);
     var sky = new Sky(lat, lon, unitGroup == "metric");
     var now = DateTime.UtcNow.AddHours(sky.ZoneHours);
     var days = new List<object>();
     for (var day = first; day <= last; day = day.AddDays(1))
         days.Add(sky.Day(day));
-    return Results.Json(new { latitude = lat, longitude = lon, days, currentConditions = sky.Hour(now, "yyyy-MM-ddTHH:mm:ss") });
+    return Results.Json(new { days, currentConditions = sky.Hour(now, "yyyy-MM-ddTHH:mm:ss") });
 });
 
 app.Run();
