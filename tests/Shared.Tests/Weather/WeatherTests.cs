@@ -60,6 +60,19 @@ namespace Shared.Tests.WeatherPage
             Assert.Equal("Orlando, FL 32819, US", AddressesService.GetWeatherLocations().Single().Description);
         }
 
+        [Fact]
+        public void EverySearchInOneVisitListsItsOwnMatches()
+        {
+            var phone = PhoneHost.Start();
+            phone.Run("tap Weather");
+            foreach (var text in new[] { "Orl", "Bos", "Chi", "Den", "Sea", "Xyzzy" })
+            {
+                var rows = phone.Run("set Enter new Zipcode or City " + text).Split('\n').Where(line => line.Contains("[image ic_location] | ")).ToList();
+                Assert.Equal(text != "Xyzzy", rows.Count > 0);
+                Assert.All(rows, row => Assert.Contains("[image ic_location] | " + text, row));
+            }
+        }
+
         static async Task Search(AddressesViewModel viewModel, string text)
         {
             viewModel.AddWeatherLocationText = text;
@@ -69,15 +82,16 @@ namespace Shared.Tests.WeatherPage
         }
 
         [Fact]
-        public async Task SearchWithNoMatchNoTextOrNoDatabaseLeavesThePageAsItWas()
+        public async Task SearchWithNoTextOrNoDatabaseLeavesThePageAsItWasAndQuotesMatchNothing()
         {
             var viewModel = new AddressesViewModel();
             await Search(viewModel, "Anaheim");
             var places = viewModel.Places;
-            await Search(viewModel, "x' OR '1'='1");
             await Search(viewModel, "   ");
             Assert.Same(places, viewModel.Places);
             Assert.Equal("Anaheim, CA", places.Single().MainText);
+            await Search(viewModel, "x' OR '1'='1");
+            Assert.Empty(viewModel.Places);
 
             Environment.SetEnvironmentVariable("WEATHER_DB", "Server=127.0.0.1;Port=1;Database=weather;User ID=weather;Password=weather");
             try

@@ -29,7 +29,6 @@ namespace Shared.Pages.WeatherPages.ViewModels
         List<WeatherConditions> daysWeatherList = new List<WeatherConditions>();
         List<WeatherLocationInfo> savedWeatherLocations = new List<WeatherLocationInfo>();
         List<WeatherLocation> places = new List<WeatherLocation>();
-        Task opening = Task.CompletedTask;
 
         public AddressesViewModel()
         {
@@ -127,11 +126,11 @@ namespace Shared.Pages.WeatherPages.ViewModels
         public void PrepSqlConnection()
         {
             if (AddressSearchSqlConnection.State == System.Data.ConnectionState.Closed)
-                opening = AddressSearchSqlConnection.OpenAsync();
+                AddressSearchSqlConnection.OpenAsync();
         }
 
         /// <summary>
-        /// Looks the typed zip code or city up; no text or no match leaves the page as it was.
+        /// Looks the typed zip code or city up; no text leaves the page as it was, no match lists none.
         /// </summary>
         public async void AddWeatherLocation_Completed(object sender, EventArgs e)
         {
@@ -141,19 +140,13 @@ namespace Shared.Pages.WeatherPages.ViewModels
             MySqlStatementRunning = true;
             try
             {
-                PrepSqlConnection();
-                await opening;
-                // The entry's unfocus may have closed it while it opened.
-                if (AddressSearchSqlConnection.State != System.Data.ConnectionState.Open)
-                    await AddressSearchSqlConnection.OpenAsync();
-                var matches = await AddressesService.FindPlaces(AddressSearchSqlConnection, text);
-                if (matches.Count > 0)
-                {
-                    Places = matches;
-                    AddressSearchIsExpanded = true;
-                }
+                // Its own connection: the entry's unfocus closes AddressSearchSqlConnection at any time.
+                using var connection = new MySqlConnection(AddressesService.ConnectionString);
+                await connection.OpenAsync();
+                Places = await AddressesService.FindPlaces(connection, text);
+                AddressSearchIsExpanded = Places.Count > 0;
             }
-            catch (Exception ex) when (ex is MySqlException || ex is InvalidOperationException)
+            catch (Exception ex)
             {
                 Crashes.TrackError(ex);
             }
@@ -186,6 +179,10 @@ namespace Shared.Pages.WeatherPages.ViewModels
             var unitGroup = WeatherLocatioUnitGroup;
             if (location == null)
                 return;
+            // Until this location's answer comes, the page shows no weather, as when the service was never reached.
+            ShowWeatherResults = false;
+            CurrentConditions = null;
+            DaysWeatherList = new List<WeatherConditions>();
             try
             {
                 var forecast = await WeatherService.GetForecast(location, unitGroup);
