@@ -1,5 +1,4 @@
 using Shared.Pages.WeatherPages.ViewModels;
-using Xamarin.Forms;
 
 namespace Shared.AppData
 {
@@ -8,7 +7,6 @@ namespace Shared.AppData
     /// </summary>
     public static class Appdata
     {
-        static Application weatherViewModelApp;
         static AddressesViewModel weatherViewModel;
 
         /// <summary>
@@ -18,11 +16,8 @@ namespace Shared.AppData
         {
             get
             {
-                if (weatherViewModel == null || weatherViewModelApp != Application.Current)
-                {
-                    weatherViewModelApp = Application.Current;
+                if (weatherViewModel == null)
                     weatherViewModel = new AddressesViewModel();
-                }
                 return weatherViewModel;
             }
         }

@@ -1,7 +1,9 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Threading.Tasks;
 using Phone;
+using Shared.AppData;
 using Shared.Pages.MainPage;
 using Shared.Pages.WeatherPages;
 using Shared.Pages.WeatherPages.Services;
@@ -22,7 +24,13 @@ namespace Shared.Tests.WeatherPage
         public WeatherTests()
         {
             TestData.FreshPhoneDataFolder();
+            NewRun();
         }
+
+        /// <summary>
+        /// The view model lives as long as the app's process: a test's new run of the app starts without it.
+        /// </summary>
+        static void NewRun() => typeof(Appdata).GetField("weatherViewModel", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 
         static AddressesViewModel ViewModel(PhoneHost phone) => (AddressesViewModel)phone.CurrentPage.BindingContext;
 
@@ -123,6 +131,7 @@ namespace Shared.Tests.WeatherPage
             phone.Run("tap trash_can.png");
             Assert.Equal("Chicago, IL 60601, US", ViewModel(phone).SavedWeatherLocations.Single().WeatherLocation.Description);
 
+            NewRun();
             phone = PhoneHost.Start();
             phone.Run("tap Weather");
             var screen = phone.Run("tap Chicago, IL 60601, US");
