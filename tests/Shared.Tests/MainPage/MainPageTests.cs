@@ -176,12 +176,7 @@ namespace Shared.Tests.MainPage
         public void NotificationsOpenTheirPage()
         {
             TestData.FreshPhoneDataFolder();
-            var phone = PhoneHost.Start("Weather");
-            Assert.IsType<Weather>(phone.CurrentPage);
-            phone.Run("back");
-            Assert.IsType<MainPageFlyoutDetail>(phone.CurrentPage);
-
-            phone = PhoneHost.Start("BlogNews");
+            var phone = PhoneHost.Start("BlogNews");
             Assert.Equal("BlogNews", ((MainPageFlyoutDetail)phone.CurrentPage).CameFromNotificationTitle);
         }
     }

@@ -166,6 +166,7 @@ namespace Shared.Tests.WeatherPage
             Assert.IsType<MainPageFlyout>(Application.Current.MainPage.Navigation.NavigationStack.Single());
 
             phone = PhoneHost.Start("Weather");
+            Assert.IsType<Weather>(phone.CurrentPage);
             Assert.IsType<MainPageFlyout>(Application.Current.MainPage.Navigation.NavigationStack[0]);
             phone.Run("back");
             Assert.IsType<MainPageFlyout>(Application.Current.MainPage.Navigation.NavigationStack.Single());
