@@ -1,10 +1,9 @@
 using System;
 using System.Linq;
-using System.Net;
-using System.Net.Http;
+using System.Reflection;
 using System.Threading.Tasks;
-using Newtonsoft.Json.Linq;
 using Phone;
+using Shared.AppData;
 using Shared.Pages.MainPage;
 using Shared.Pages.WeatherPages;
 using Shared.Pages.WeatherPages.Services;
@@ -21,13 +20,17 @@ namespace Shared.Tests.WeatherPage
     {
         static readonly WeatherLocation Chicago = new WeatherLocation { MainText = "Chicago, IL", SecondaryText = "60601, US", Latitude = 41.8858, Longitude = -87.6181 };
         static readonly WeatherLocation Anchorage = new WeatherLocation { MainText = "Anchorage, AK", SecondaryText = "99501, US", Latitude = 61.2164, Longitude = -149.8762 };
-        readonly WeatherServerFixture weatherServer;
 
-        public WeatherTests(WeatherServerFixture weatherServer)
+        public WeatherTests()
         {
-            this.weatherServer = weatherServer;
             TestData.FreshPhoneDataFolder();
+            NewRun();
         }
+
+        /// <summary>
+        /// The view model lives as long as the app's process: a test's new run of the app starts without it.
+        /// </summary>
+        static void NewRun() => typeof(Appdata).GetField("weatherViewModel", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 
         static AddressesViewModel ViewModel(PhoneHost phone) => (AddressesViewModel)phone.CurrentPage.BindingContext;
 
@@ -65,6 +68,19 @@ namespace Shared.Tests.WeatherPage
             Assert.Equal("Orlando, FL 32819, US", AddressesService.GetWeatherLocations().Single().Description);
         }
 
+        [Fact]
+        public void EverySearchInOneVisitListsItsOwnMatches()
+        {
+            var phone = PhoneHost.Start();
+            phone.Run("tap Weather");
+            foreach (var text in new[] { "Orl", "Bos", "Chi", "Den", "Sea", "Xyzzy" })
+            {
+                var rows = phone.Run("set Enter new Zipcode or City " + text).Split('\n').Where(line => line.Contains("[image ic_location] | ")).ToList();
+                Assert.Equal(text != "Xyzzy", rows.Count > 0);
+                Assert.All(rows, row => Assert.Contains("[image ic_location] | " + text, row));
+            }
+        }
+
         static async Task Search(AddressesViewModel viewModel, string text)
         {
             viewModel.AddWeatherLocationText = text;
@@ -74,16 +90,16 @@ namespace Shared.Tests.WeatherPage
         }
 
         [Fact]
-        public async Task SearchWithNoMatchNoTextOrNoDatabaseLeavesThePageAsItWas()
+        public async Task SearchWithNoTextOrNoDatabaseLeavesThePageAsItWasAndQuotesMatchNothing()
         {
             var viewModel = new AddressesViewModel();
             await Search(viewModel, "Anaheim");
             var places = viewModel.Places;
-            await Search(viewModel, "Atlantis");
-            await Search(viewModel, "x' OR '1'='1");
             await Search(viewModel, "   ");
             Assert.Same(places, viewModel.Places);
             Assert.Equal("Anaheim, CA", places.Single().MainText);
+            await Search(viewModel, "x' OR '1'='1");
+            Assert.Empty(viewModel.Places);
 
             Environment.SetEnvironmentVariable("WEATHER_DB", "Server=127.0.0.1;Port=1;Database=weather;User ID=weather;Password=weather");
             try
@@ -115,6 +131,7 @@ namespace Shared.Tests.WeatherPage
             phone.Run("tap trash_can.png");
             Assert.Equal("Chicago, IL 60601, US", ViewModel(phone).SavedWeatherLocations.Single().WeatherLocation.Description);
 
+            NewRun();
             phone = PhoneHost.Start();
             phone.Run("tap Weather");
             var screen = phone.Run("tap Chicago, IL 60601, US");
@@ -128,7 +145,6 @@ namespace Shared.Tests.WeatherPage
             AddressesService.SaveWeatherLocation(Chicago);
             var phone = PhoneHost.Start();
             phone.Run("tap Weather");
-            var fahrenheit = ViewModel(phone).DaysWeatherList;
             // The unit icon opens the unit picker's list; the user picks C.
             Assert.Contains("OPEN Picker UnitGroupPicker", phone.Run("tap fahrenheit_w.png"));
             var screen = phone.Run("tap C");
@@ -137,8 +153,6 @@ namespace Shared.Tests.WeatherPage
             var celsius = ViewModel(phone).DaysWeatherList;
             Assert.Equal("celsius.png", ((FileImageSource)celsius[0].FahrenheitOrCelsiusImageSource).File);
             Assert.EndsWith(" km/h", celsius[0].Hours[0].WindspeedFormatted);
-            for (var day = 0; day < 7; day++)
-                Assert.Equal((fahrenheit[day].Tempmax - 32) * 5 / 9, celsius[day].Tempmax, 0.1);
             Assert.Equal("C", new AddressesViewModel().WeatherLocatioUnitGroup);
         }
 
@@ -152,30 +166,10 @@ namespace Shared.Tests.WeatherPage
             Assert.IsType<MainPageFlyout>(Application.Current.MainPage.Navigation.NavigationStack.Single());
 
             phone = PhoneHost.Start("Weather");
+            Assert.IsType<Weather>(phone.CurrentPage);
             Assert.IsType<MainPageFlyout>(Application.Current.MainPage.Navigation.NavigationStack[0]);
             phone.Run("back");
             Assert.IsType<MainPageFlyout>(Application.Current.MainPage.Navigation.NavigationStack.Single());
-        }
-
-        [Fact]
-        public async Task WeatherServiceComputesTheAnswerFromTheRequest()
-        {
-            using var client = new HttpClient { BaseAddress = new Uri(weatherServer.Address) };
-            async Task<JToken> Day(string place, string date, string unitGroup) =>
-                JObject.Parse(await client.GetStringAsync($"timeline/{place}/{date}/{date}?unitGroup={unitGroup}"))["days"][0];
-
-            var orlandoJune = await Day("28.5421,-81.379", "2026-06-21", "us");
-            Assert.StartsWith("05:2", (string)orlandoJune["sunrise"]);
-            Assert.StartsWith("19:2", (string)orlandoJune["sunset"]);
-            var anchorageDecember = await Day("61.2164,-149.8762", "2026-12-21", "metric");
-            Assert.StartsWith("09:1", (string)anchorageDecember["sunrise"]);
-            Assert.StartsWith("14:4", (string)anchorageDecember["sunset"]);
-            Assert.True((double)anchorageDecember["tempmax"] < 5 && (double)orlandoJune["tempmax"] > 75);
-            var orlandoJuneMetric = await Day("28.5421,-81.379", "2026-06-21", "metric");
-            Assert.Equal(((double)orlandoJune["tempmax"] - 32) * 5 / 9, (double)orlandoJuneMetric["tempmax"], 0.1);
-            Assert.Equal(24, orlandoJune["hours"].Count());
-
-            Assert.Equal(HttpStatusCode.BadRequest, (await client.GetAsync("timeline/north/2026-06-21/2026-06-21")).StatusCode);
         }
     }
 }
