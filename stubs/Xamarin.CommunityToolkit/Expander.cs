@@ -1,6 +1,6 @@
 // Stand-in for Xamarin.CommunityToolkit's Expander (the toolkit is not served here): a header
-// that a tap toggles, and a content view that shows while it is expanded, built from
-// ContentTemplate the first time when no Content was given.
+// that a tap toggles, and a content view that stays in place and shows while it is expanded,
+// built from ContentTemplate the first time when no Content was given.
 using System;
 using Xamarin.Forms;
 
@@ -21,17 +21,19 @@ namespace Xamarin.CommunityToolkit.UI.Views
 
         public static readonly BindableProperty ContentProperty = BindableProperty.Create(
             nameof(Content), typeof(View), typeof(Expander), null,
-            propertyChanged: (bindable, oldValue, newValue) => ((Expander)bindable).SetContent((View)oldValue));
+            propertyChanged: (bindable, oldValue, newValue) => ((Expander)bindable).SetContent());
 
         public static readonly BindableProperty ContentTemplateProperty = BindableProperty.Create(
             nameof(ContentTemplate), typeof(DataTemplate), typeof(Expander), null,
             propertyChanged: (bindable, oldValue, newValue) => ((Expander)bindable).ShowContent());
 
         readonly TapGestureRecognizer headerTap = new TapGestureRecognizer();
+        readonly ContentView contentHolder = new ContentView { IsVisible = false };
 
         public Expander()
         {
             Spacing = 0;
+            Children.Add(contentHolder);
             headerTap.Tapped += (sender, e) =>
             {
                 IsExpanded = !IsExpanded;
@@ -79,10 +81,9 @@ namespace Xamarin.CommunityToolkit.UI.Views
             }
         }
 
-        void SetContent(View oldContent)
+        void SetContent()
         {
-            if (oldContent != null)
-                Children.Remove(oldContent);
+            contentHolder.Content = Content;
             ShowContent();
         }
 
@@ -93,12 +94,7 @@ namespace Xamarin.CommunityToolkit.UI.Views
                 Content = (View)ContentTemplate.CreateContent();
                 return;
             }
-            if (Content == null)
-                return;
-            if (IsExpanded && !Children.Contains(Content))
-                Children.Add(Content);
-            else if (!IsExpanded)
-                Children.Remove(Content);
+            contentHolder.IsVisible = IsExpanded;
         }
     }
 }

@@ -81,6 +81,30 @@ namespace Shared.Tests.WeatherPage
             }
         }
 
+        [Fact]
+        public void APlaceWhoseWeatherCannotBeLoadedShowsNoOtherPlacesWeather()
+        {
+            var phone = PhoneHost.Start();
+            phone.Run("tap Weather");
+            phone.Run("set Enter new Zipcode or City Orl");
+            Assert.Contains("Feel Like", phone.Run("tap 32819, US"));
+            var address = Environment.GetEnvironmentVariable("WEATHER_SERVICE_URL");
+            Environment.SetEnvironmentVariable("WEATHER_SERVICE_URL", "http://127.0.0.1:1/");
+            try
+            {
+                phone.Run("tap chevron_down_white.png");
+                Assert.Contains("Honolulu, HI | 96815, US", phone.Run("set Enter new Zipcode or City Hon"));
+                var screen = phone.Run("tap 96815, US");
+                Assert.Contains("Honolulu, HI 96815, US", screen);
+                Assert.DoesNotContain("Feel Like", screen);
+                Assert.Null(ViewModel(phone).CurrentConditions);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("WEATHER_SERVICE_URL", address);
+            }
+        }
+
         static async Task Search(AddressesViewModel viewModel, string text)
         {
             viewModel.AddWeatherLocationText = text;
