@@ -214,10 +214,12 @@ public sealed class PhoneHost
             text = text.Substring(0, hash);
         var found = false;
         foreach (var exact in new[] { true, false })
-            foreach (var element in OnScreen().Distinct().Where(e => (e as Label)?.FormattedText?.Spans.Any(s => Matches(s.Text, text, exact)) == true || Matches(TextOf(e), text, exact)).Skip(number - 1))
+            foreach (var (element, span) in OnScreen().Distinct()
+                .Select(e => (e, span: (e as Label)?.FormattedText?.Spans.FirstOrDefault(s => Matches(s.Text, text, exact))))
+                .Where(match => match.span != null || Matches(TextOf(match.e), text, exact)).Skip(number - 1))
             {
-                var span = (element as Label)?.FormattedText?.Spans.FirstOrDefault(s => Matches(s.Text, text, exact));
-                if ((span != null || Matches(TextOf(element), text, exact)) && (found = true) && Activate(element, span, text))
+                found = true;
+                if (Activate(element, span, text))
                     return;
             }
         Console.WriteLine(found ? "[phone] " + text + " is not tappable" : "[phone] nothing to tap: " + text);
