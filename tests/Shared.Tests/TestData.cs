@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Threading;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -17,6 +18,20 @@ namespace Shared.Tests
             Directory.CreateDirectory(folder);
             Environment.SetEnvironmentVariable("PHONE_DATA_DIR", folder);
             return folder;
+        }
+
+        /// <summary>
+        /// Waits for what the app posts later (from a timer or a background task); fails if it has
+        /// not come within 10 s.
+        /// </summary>
+        public static void WaitUntil(Func<bool> done)
+        {
+            var deadline = Environment.TickCount64 + 10000;
+            while (!done())
+            {
+                Assert.True(Environment.TickCount64 < deadline, "what the test waited for did not come within 10 s");
+                Thread.Sleep(20);
+            }
         }
     }
 }

@@ -44,8 +44,7 @@ namespace Shared.Tests.MainPage
             Assert.Contains("Seconds", phone.Run("show"));
             Assert.Equal("10", Ring(phone, "DaysLabel"));
             var seconds = Ring(phone, "SecondsLabel");
-            System.Threading.Thread.Sleep(1200);
-            Assert.NotEqual(seconds, Ring(phone, "SecondsLabel"));
+            TestData.WaitUntil(() => Ring(phone, "SecondsLabel") != seconds);
 
             // Without the time the target is midnight: 9 whole days, but 10 calendar days.
             phone.Run("set NewMainPageUISwitch off");

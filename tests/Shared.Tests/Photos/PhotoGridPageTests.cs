@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Threading;
 using System.Threading.Tasks;
 using IAP;
 using Phone;
@@ -48,7 +47,9 @@ namespace Shared.Tests.Photos
             var phone = OpenSelectPhotos();
             File.WriteAllText(Path.Combine(ClassCustomAppBase.PhonePicturesFolder, "Beach.png"), "beach");
             phone.Run("set switchSlideshow on");
-            Assert.Contains("[phone] rewarded ad shown and watched", phone.Run("tap Watch A Short Ad To Upload A Photo"));
+            var printed = phone.Run("tap Watch A Short Ad To Upload A Photo");
+            TestData.WaitUntil(() => phone.CurrentPage is PhotoGalleryPage);
+            Assert.Contains("[phone] rewarded ad shown and watched", printed + phone.Run("show"));
             var screen = phone.Run("tap Beach.png");
             Assert.Contains("- [image Beach.png] | [image delete] | [image Photo1.png]\n", screen);
             Assert.Contains("- [image Photo2.png] | [image Photo3.png]\n", screen);
@@ -118,8 +119,8 @@ namespace Shared.Tests.Photos
             var slideshow = Assert.IsType<FullScreenSlideshowPage>(phone.CurrentPage);
             string Shown() => Path.GetFileName(((FileImageSource)((Image)slideshow.Content).Source).File);
             Assert.Equal("Photo1.png", Shown());
-            Thread.Sleep(1400);
-            Assert.Equal("Photo2.png", Shown());
+            // Two steps of one second; at the default 8 s the third photo would take 16 s.
+            TestData.WaitUntil(() => Shown() == "Photo3.png");
         }
 
         [Fact]
@@ -151,14 +152,14 @@ namespace Shared.Tests.Photos
             phone.Run("tap OK");
             Assert.Contains("AD watched 2/2", phone.Run("tap Watch 5 Short Ads To Unlock The Slideshow"));
             phone.Run("tap OK");
-            Thread.Sleep(6000);
-            Assert.DoesNotContain(PremiumText, phone.Run("show"));
+            TestData.WaitUntil(() => !phone.Run("show").Contains(PremiumText));
             Assert.True(SelectOverlayItem.Instance.SlideShow);
 
             // An ad unlocks two photos, kept in the local database.
             SelectOverlayItem.Instance.SlideShow = false;
             phone.Run("set switchSlideshow on");
-            Assert.DoesNotContain(PremiumText, phone.Run("tap Watch A Short Ad To Unlock 2 Random Photos"));
+            phone.Run("tap Watch A Short Ad To Unlock 2 Random Photos");
+            TestData.WaitUntil(() => !phone.Run("show").Contains(PremiumText));
             using (var db = new SQLiteConnection(AppDatabase.DatabasePath))
                 Assert.True(db.Find<LocalSQLiteSetting>(1).UnlockTwoPhotos);
 

@@ -109,8 +109,8 @@ namespace Shared.Tests.WeatherPage
         {
             viewModel.AddWeatherLocationText = text;
             viewModel.AddWeatherLocation_Completed(null, EventArgs.Empty);
-            while (viewModel.MySqlStatementRunning)
-                await Task.Delay(20);
+            for (var deadline = Environment.TickCount64 + 10000; viewModel.MySqlStatementRunning; await Task.Delay(20))
+                Assert.True(Environment.TickCount64 < deadline, "the search did not end within 10 s");
         }
 
         [Fact]
