@@ -96,15 +96,16 @@ sealed class UiThread : SynchronizationContext
         return done.Task.GetAwaiter().GetResult();
     }
 
-    // Waits until nothing is queued and no async handler runs (unless it waits for the user or has
-    // been quiet for 3 s), plus a settle time; gives up after 10 s.
+    // Waits until nothing is queued, no background task waits for a pool thread (it may post here
+    // next) and no async handler runs (unless it waits for the user or has been quiet for 3 s),
+    // plus a settle time; gives up after 10 s.
     public void WaitIdle(Func<bool> waitsForUser)
     {
         var deadline = Environment.TickCount64 + 10000;
         while (Environment.TickCount64 < deadline && !queue.IsAddingCompleted)
         {
             var quiet = Environment.TickCount64 - lastWork;
-            if (Volatile.Read(ref queued) <= 0 && quiet >= 150 && (asyncVoids <= 0 || quiet >= 3000 || waitsForUser()))
+            if (Volatile.Read(ref queued) <= 0 && ThreadPool.PendingWorkItemCount == 0 && quiet >= 150 && (asyncVoids <= 0 || quiet >= 3000 || waitsForUser()))
                 return;
             Thread.Sleep(10);
         }
