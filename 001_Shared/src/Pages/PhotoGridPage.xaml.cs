@@ -328,6 +328,8 @@ namespace Shared.Pages
             catch (Exception ex)
             {
                 Console.WriteLine("photo failed to load 123 ");
+                // The selection stays as it was, so the user is told why.
+                CustomDialog(ex.Message);
             }
         }
 

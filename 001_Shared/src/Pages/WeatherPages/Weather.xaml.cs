@@ -37,6 +37,8 @@ namespace Shared.Pages.WeatherPages
                 // open Mainpage if there's a notification to show and move it to second in the stack so it's below the notification
                 NavigationDispatcher nav = new NavigationDispatcher(Navigation);
                 nav.InsertPageBefore(new MainPageFlyout(""), Navigation.NavigationStack.First());
+                // Inserted once; the page appearing again must not stack another main page beneath it.
+                RenderNotificationName = "";
             }
         }
 
