@@ -363,7 +363,7 @@ namespace Shared.Pages.WeatherPages
             forecastList.SetBinding(BindableLayout.ItemsSourceProperty, "DaysWeatherList");
 
             var forecastTemplate = new DataTemplate();
-            var forecastTemplateLoader = new le
+            var forecastTemplateLoader = new DaysWeatherTemplateLoader
             {
                 parentValues = new object[] { forecastTemplate, forecastList, forecastScrollView, mainGrid, this },
                 root = this

@@ -6,7 +6,7 @@ using Expander = Xamarin.CommunityToolkit.UI.Views.Expander;
 
 namespace Shared.Pages.WeatherPages {
     public partial class Weather : ContentPage {
-        private sealed partial class le {
+        private sealed partial class DaysWeatherTemplateLoader {
             /// <summary>
             /// Builds one day's card: an ad frame and a day frame stacked together, each shown or
             /// hidden by its own bound flag, so a record whose two flags are both true or both
@@ -173,8 +173,8 @@ namespace Shared.Pages.WeatherPages {
                 headerGrid.Children.Add(chevronImage);
                 hoursExpander.Header = headerGrid;
 
-                var hoursContent = new lf();
-                // The template loads the hourly content lazily through lf, so the inner rows are
+                var hoursContent = new HourlyForecastTemplateLoader();
+                // The template loads the hourly content lazily through its loader, so the inner rows are
                 // created when the expander needs them rather than when the card is built.
                 var hoursTemplate = new DataTemplate(hoursContent.LoadDataTemplate);
                 // The hourly template's resource lookup chain is this card's own elements,

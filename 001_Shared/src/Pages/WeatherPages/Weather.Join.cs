@@ -25,7 +25,7 @@ namespace Shared.Pages.WeatherPages
         /// <summary>
         /// Loads one day card; parentValues are the elements above it, innermost first.
         /// </summary>
-        private sealed partial class le
+        private sealed partial class DaysWeatherTemplateLoader
         {
             internal object[] parentValues;
             internal Weather root;
@@ -34,7 +34,7 @@ namespace Shared.Pages.WeatherPages
         /// <summary>
         /// Loads a day's Hourly expander content: the hours strip.
         /// </summary>
-        private sealed class lf
+        private sealed class HourlyForecastTemplateLoader
         {
             internal object[] parentValues;
             internal Weather root;
