@@ -3,7 +3,7 @@ using Xamarin.Forms;
 namespace Shared.Pages.WeatherPages
 {
     /// <summary>
-    /// The named views and the template loaders that join the page's pieces.
+    /// The named views and the loaders of the page's templates.
     /// </summary>
     public partial class Weather : ContentPage
     {
