@@ -84,7 +84,7 @@ namespace Shared.Pages.WeatherPages
             savedList.HasUnevenRows = true;
             savedList.SeparatorVisibility = SeparatorVisibility.None;
             savedList.SetValue(iOSSpecific.ListView.SeparatorStyleProperty, iOSSpecific.SeparatorStyle.FullWidth);
-            // The same handler is attached to both lists; judging by its name, it resets the
+            // The same handler is attached to both lists; it resets the
             // selection to null so the same row can be tapped again.
             savedList.ItemSelected += SetSelectedToNull_ItemSelected;
             savedList.ItemTemplate = CreateSavedWeatherLocationTemplate();

@@ -34,7 +34,7 @@ namespace Shared.Pages.WeatherPages {
 
                 var dayFrame = new Frame {
                     BackgroundColor = Color.White,
-                    BorderColor = new Color(0.9411764740943909, 0.9411764740943909, 0.9411764740943909, 1d),
+                    BorderColor = Color.FromHex("#F0F0F0"),
                     Padding = new Thickness(5d),
                     Margin = new Thickness(0d, 0d, 0d, 5d),
                     HasShadow = false

@@ -16,7 +16,6 @@ namespace Shared.Pages.WeatherPages
         private void InitializeComponent()
         {
             var viewModel = AppData.Appdata.WeatherViewModel;
-            var captionColor = Color.FromRgb(125, 125, 125);
 
             Binding ExpanderIsExpandedBinding() =>
                 new Binding("IsExpanded", source: new RelativeBindingSource(RelativeBindingSourceMode.FindAncestor, typeof(Expander)));
@@ -43,7 +42,7 @@ namespace Shared.Pages.WeatherPages
                 var captionLabel = new Label
                 {
                     Text = caption,
-                    TextColor = captionColor,
+                    TextColor = CaptionColor,
                     FontSize = 11,
                     HorizontalOptions = LayoutOptions.Center
                 };
