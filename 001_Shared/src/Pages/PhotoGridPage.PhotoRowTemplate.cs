@@ -40,7 +40,7 @@ namespace Shared.Pages
                     var photoTap = new TapGestureRecognizer();
                     // The tap carries the photo's name as its command parameter; the handler reads
                     // it from there rather than from the binding context.
-                    photoTap.Tapped += new EventHandler(root.Photo_Tapped);
+                    photoTap.Tapped += root.Photo_Tapped;
                     photoTap.SetBinding(TapGestureRecognizer.CommandParameterProperty, cell + ".ImageName");
                     photo.GestureRecognizers.Add(photoTap);
 
@@ -84,7 +84,7 @@ namespace Shared.Pages
                     // An X of 1.01 pushes the button slightly past the right edge of the layout.
                     AbsoluteLayout.SetLayoutBounds(deleteButton, new Rectangle(1.01, 0.0, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
                     AbsoluteLayout.SetLayoutFlags(deleteButton, AbsoluteLayoutFlags.PositionProportional);
-                    deleteButton.Clicked += new EventHandler(root.DeleteUserPhotoButton_Clicked);
+                    deleteButton.Clicked += root.DeleteUserPhotoButton_Clicked;
                     deleteButton.SetBinding(VisualElement.IsVisibleProperty, cell + ".IsUserDevicePhoto");
                     deleteButton.SetBinding(ImageButton.CommandParameterProperty, cell + ".ImageName");
 
@@ -118,8 +118,7 @@ namespace Shared.Pages
                 grid.Children.Add(CreatePhotoCell("ColumnOneImageCell", 0));
                 grid.Children.Add(CreatePhotoCell("ColumnTwoImageCell", 1));
 
-                var viewCell = new ViewCell { View = grid };
-                return viewCell;
+                return new ViewCell { View = grid };
             }
         }
     }

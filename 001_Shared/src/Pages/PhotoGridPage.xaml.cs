@@ -129,9 +129,7 @@ namespace Shared.Pages
 
         private async void OnPickerSelectedIndexChanged(object sender, EventArgs e)
         {
-            Picker picker = (Picker)sender;
-            // The switch reads slideshowIntervalPicker directly, so the local picker variable is
-            // unused; index 0 and any unmatched index set the 8 second default.
+            // Index 0 and any unmatched index set the 8 second default.
             switch (slideshowIntervalPicker.SelectedIndex)
             {
                 //SlideShowNextItemTimeInterval is set to 8 at the beginning.
@@ -302,26 +300,26 @@ namespace Shared.Pages
                 // only fires when the selection changes.
                 PhotoListview.SelectedItem = null;
 
-            DomainSelectPhoto selectiPhoto = (DomainSelectPhoto)e.SelectedItem;
+            DomainSelectPhoto selectedPhoto = (DomainSelectPhoto)e.SelectedItem;
 
             try
             {
                 // Missing or empty paths are skipped silently, leaving the previous selection and
                 // HasImageSelected unchanged.
-                if (!string.IsNullOrEmpty(selectiPhoto.Path) && File.Exists(selectiPhoto.Path))
+                if (!string.IsNullOrEmpty(selectedPhoto.Path) && File.Exists(selectedPhoto.Path))
                 {
 
                     // The flag is only ever raised here, never cleared, so once set it stays true
                     // for later synchronous picks.
-                    if (selectiPhoto.Async == true)
+                    if (selectedPhoto.Async == true)
                         SelectOverlayItem.Instance.isSelectedImageAsync = true;
 
                     // Put the file in the defult directory save name 
-                    System.IO.File.Copy(selectiPhoto.Path, ClassCustomAppBase.CreatorLabelText.CreatorImageFile, true);
+                    System.IO.File.Copy(selectedPhoto.Path, ClassCustomAppBase.CreatorLabelText.CreatorImageFile, true);
 
                     // The path is recorded only after the copy succeeds; if the copy throws, the
                     // catch leaves both fields as they were.
-                    SingletonSelectedPath.Instance.selectedPhotoPath = selectiPhoto.Path;
+                    SingletonSelectedPath.Instance.selectedPhotoPath = selectedPhoto.Path;
                     SelectOverlayItem.Instance.HasImageSelected = true;
                 }
             }
@@ -381,7 +379,7 @@ namespace Shared.Pages
 
             // The continuation runs after the ad task ends however it ended, so the gallery opens
             // even if the ad failed or was skipped.
-            var task = Task.Run(() => AdManager.AdManagerInstance.ShowRewardedAdTask(AppResources.AppButtonUploadImageFromCollectionLosePhoto)).ContinueWith(async (a) =>
+            Task.Run(() => AdManager.AdManagerInstance.ShowRewardedAdTask(AppResources.AppButtonUploadImageFromCollectionLosePhoto)).ContinueWith(async (a) =>
             {
                 // ContinueWith runs on a pool thread; UI changes and navigation must be marshalled
                 // back to the main thread.
@@ -405,7 +403,7 @@ namespace Shared.Pages
 
             // The unlock is saved to the local settings only after the ad task ends, so it
             // persists across restarts.
-            var task = Task.Run(() => AdManager.AdManagerInstance.ShowRewardedAdTask(AppResources.AppButtonUploadImageFromCollectionLosePhoto)).ContinueWith((a) =>
+            Task.Run(() => AdManager.AdManagerInstance.ShowRewardedAdTask(AppResources.AppButtonUploadImageFromCollectionLosePhoto)).ContinueWith((a) =>
             {
                 MainThread.BeginInvokeOnMainThread(() =>
                 {
