@@ -55,15 +55,13 @@ namespace Shared.Services
                     }
 
 
-                    int pageCount = document.Pages.Count - 1;
+                    int lastPageIndex = document.Pages.Count - 1;
 
 
-                    PdfLightTableLayoutResult result = pdfLightTable.Draw(document.Pages[pageCount], 0, lastPageBottomHeight);
+                    PdfLightTableLayoutResult result = pdfLightTable.Draw(document.Pages[lastPageIndex], 0, lastPageBottomHeight);
 
 
-                    var resultHeightBounds = result.Bounds.Height;
                     var resultBottomBounds = result.Bounds.Bottom;
-                    var resultLocation = result.Bounds.Location;
 
                     lastPageBottomHeight = resultBottomBounds + 50; //plus 50 so it's not right against each other
                 }
@@ -160,13 +158,13 @@ namespace Shared.Services
 
         private static PdfPageTemplateElement GeneratePageHeader(float usablePageWidth)
         {
-            var pageHeaderHeight = (float)40;
+            var pageHeaderHeight = 40f;
 
-            var imageHeight = (float)0;
-            var imageWidth = (float)0;
-            var imageLeftMargin = (float)0;
+            var imageHeight = 0f;
+            var imageWidth = 0f;
+            var imageLeftMargin = 0f;
 
-            var topMargin = (float)40; //The table is inset this much from the top of the page
+            var topMargin = 40f; //The table is inset this much from the top of the page
 
             //Adding page header
             PdfPageTemplateElement header = new PdfPageTemplateElement(new RectangleF(0, 0, usablePageWidth, pageHeaderHeight));
@@ -195,7 +193,7 @@ namespace Shared.Services
             else 
                 appDisplayText = AppSettings.CurrentAppNameText;
 
-            var textSize = (float)14;
+            var textSize = 14f;
 
 
             header.Graphics.DrawString(
