@@ -15,7 +15,7 @@ namespace Shared.Interfaces
         /// <summary>
         /// Two overloads send either a standard notification or a blog post notification.
         /// </summary>
-        void BuildAndSendNotificationDependency(NotificationBase nameId);
+        void BuildAndSendNotificationDependency(NotificationBase notification);
         void BuildAndSendNotificationDependency(BlogPostNotificationModel notification);
 
         void CreateFormattedToastDependency(string toastMessage);
