@@ -1,4 +1,4 @@
-// Phone stand-in: the device's side of the app's platform contracts (GAPS B.1). Each prints
+// Phone stand-in: the device's side of the app's platform contracts. Each prints
 // what it was asked and does the device's plain part.
 using System;
 using System.IO;

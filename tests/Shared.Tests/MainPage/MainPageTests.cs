@@ -10,7 +10,7 @@ using Xunit;
 namespace Shared.Tests.MainPage
 {
     /// <summary>
-    /// Issue 3 through the phone stand-in: countdown, menu, menu actions, set date and time,
+    /// The main page through the phone stand-in: countdown, menu, menu actions, set date and time,
     /// first-time questions and starts from a notification.
     /// </summary>
     public class MainPageTests

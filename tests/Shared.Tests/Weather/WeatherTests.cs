@@ -14,7 +14,7 @@ using Xunit;
 namespace Shared.Tests.WeatherPage
 {
     /// <summary>
-    /// Issue 5: the Weather page against MariaDB (.ci/mariadb) and the weather service stand-in.
+    /// The Weather page against MariaDB (.ci/mariadb) and the weather service stand-in.
     /// </summary>
     public class WeatherTests : IClassFixture<WeatherServerFixture>
     {
