@@ -129,7 +129,6 @@ namespace Shared.Pages
 
         private async void OnPickerSelectedIndexChanged(object sender, EventArgs e)
         {
-            // Index 0 and any unmatched index set the 8 second default.
             switch (slideshowIntervalPicker.SelectedIndex)
             {
                 //SlideShowNextItemTimeInterval is set to 8 at the beginning.
